@@ -631,24 +631,28 @@ namespace ModularSystem
             this.mnSaveOfflineConfig.Name = "mnSaveOfflineConfig";
             this.mnSaveOfflineConfig.Size = new System.Drawing.Size(231, 26);
             this.mnSaveOfflineConfig.Text = "Save Offline Config";
+            this.mnSaveOfflineConfig.Click += new System.EventHandler(this.btSaveConfig_Click);
             // 
             // mnLoadOfflineConfig
             // 
             this.mnLoadOfflineConfig.Name = "mnLoadOfflineConfig";
             this.mnLoadOfflineConfig.Size = new System.Drawing.Size(231, 26);
             this.mnLoadOfflineConfig.Text = "Load Offline Config";
+            this.mnLoadOfflineConfig.Click += new System.EventHandler(this.btLoadOfflineConfig_Click);
             // 
             // mnWriteToHardware
             // 
             this.mnWriteToHardware.Name = "mnWriteToHardware";
             this.mnWriteToHardware.Size = new System.Drawing.Size(231, 26);
             this.mnWriteToHardware.Text = "Write to Hardware";
+            this.mnWriteToHardware.Click += new System.EventHandler(this.btWriteHWOffline_Click);
             // 
             // mnReadFromHardware
             // 
             this.mnReadFromHardware.Name = "mnReadFromHardware";
             this.mnReadFromHardware.Size = new System.Drawing.Size(231, 26);
             this.mnReadFromHardware.Text = "Read from Hardware";
+            this.mnReadFromHardware.Click += new System.EventHandler(this.btLoadHWOffline_Click);
             // 
             // mnSetup
             // 

@@ -42,6 +42,9 @@ namespace ModularSystem
         public static byte SlaveId = 0;
         public static bool WriteToHWMode = false;
 
+        public const byte READ_HOLDING_REGISTERS = 3;
+        public const byte READ_INPUT_REGISTERS = 4;
+
         #region Need to write Registers
 
         public struct WrStruct

@@ -51,7 +51,7 @@ namespace ModularSystem
                 RefreshInputData();
 
                 // Čítanie konfigurácie registrov
-                byte[] buf = MainVar.mb.ReadRegisters(Registers.ReadHolding, MainVar.SlaveId, startXC1, regCount, ModulBaseAddr, OfflineRegisters);
+                byte[] buf = MainVar.mb.ReadRegisters((byte)Registers.ReadHolding, MainVar.SlaveId, startXC1, regCount, ModulBaseAddr, OfflineRegisters);
                 if (buf != null && buf.Length > 0)
                 {
                     for (int i = 0; i < regCount; i++)
@@ -71,7 +71,7 @@ namespace ModularSystem
         {
             try
             {
-                byte[] buf = MainVar.mb.ReadRegisters(Registers.ReadInput, MainVar.SlaveId, startA1, regCount, ModulBaseAddr, OfflineRegisters);
+                byte[] buf = MainVar.mb.ReadRegisters((byte)Registers.ReadInput, MainVar.SlaveId, startA1, regCount, ModulBaseAddr, OfflineRegisters);
                 if (buf != null && buf.Length > 0)
                 {
                     for (int i = 0; i < regCount; i++)

@@ -78,8 +78,8 @@ namespace ModularSystem {
 
 		public override void ReadRegisters() {
 			first = true;
-			ReadRegister(modbus.Registers.ReadHolding, regOUTR, ref dOutR);
-			ushort defval = 0; ReadRegister(modbus.Registers.ReadHolding, regDefault2, ref defval);
+			ReadRegister(Registers.ReadHolding, regOUTR, ref dOutR);
+			ushort defval = 0; ReadRegister(Registers.ReadHolding, regDefault2, ref defval);
 			byte[] arr1 = MainVar.mb.ReadRegisters(3, MainVar.SlaveId, regRed, 3, ModulBaseAddr, OfflineRegisters);
 			if (arr1 != null && arr1.Length > 0) {
 				valRed = modbus.Arr2Short(arr1, 0); valGreen = modbus.Arr2Short(arr1, 2); valILed = modbus.Arr2Short(arr1, 4);
@@ -137,7 +137,7 @@ namespace ModularSystem {
 				// when the value changes, whether it was changed on the module or by another
 				// master.
 				ushort dOutTmp = dOutR;
-				ReadRegister(modbus.Registers.ReadHolding, regOUTR, ref dOutR);
+				ReadRegister(Registers.ReadHolding, regOUTR, ref dOutR);
 				// if relays changet (inside or over etaercat), prepare relays to write to grid
 				if (dOutTmp != dOutR) {
 					valRelay = 0;
@@ -335,11 +335,11 @@ namespace ModularSystem {
 					val = (ushort)((val2 << 4) + val);
 					//
 					if (e.RowIndex == 0)
-						MainVar.AddRegisterToWrite(modbus.Registers.WriteHolding, (ushort)(regRed + 100 * ModulBaseAddr), val);
+						MainVar.AddRegisterToWrite(Registers.WriteHolding, (ushort)(regRed + 100 * ModulBaseAddr), val);
 					else if (e.RowIndex == 1)
-						MainVar.AddRegisterToWrite(modbus.Registers.WriteHolding, (ushort)(regGreen + 100 * ModulBaseAddr), val);
+						MainVar.AddRegisterToWrite(Registers.WriteHolding, (ushort)(regGreen + 100 * ModulBaseAddr), val);
 					else if (e.RowIndex == 2)
-						MainVar.AddRegisterToWrite(modbus.Registers.WriteHolding, (ushort)(regILed + 100 * ModulBaseAddr), val);
+						MainVar.AddRegisterToWrite(Registers.WriteHolding, (ushort)(regILed + 100 * ModulBaseAddr), val);
 					MainVar.ResetLeDs(grDi, grManual, 2, di, 0);
 				}
 			}
@@ -369,7 +369,7 @@ namespace ModularSystem {
 						valRelay = MainVar.GetBitRow(grRelay, e.RowIndex);
 						dOutR = valRelay;
 						//
-						MainVar.AddRegisterToWrite(modbus.Registers.WriteHolding, (ushort)(regOUTR + 100 * ModulBaseAddr), dOutR);
+						MainVar.AddRegisterToWrite(Registers.WriteHolding, (ushort)(regOUTR + 100 * ModulBaseAddr), dOutR);
 						MainVar.ResetLeDsRelay(grRelay, grManual2, 1, dOutR, 0, valRelay);
 						//
 						MainVar.AddBitRow(grRelay, valRelay, 0);
@@ -390,7 +390,7 @@ namespace ModularSystem {
 							//
 							dOutR = MainVar.GetBitRow(grRelay, e.RowIndex);
 							//
-							MainVar.AddRegisterToWrite(modbus.Registers.WriteHolding, (ushort)(regOUTR + 100 * ModulBaseAddr), dOutR);
+							MainVar.AddRegisterToWrite(Registers.WriteHolding, (ushort)(regOUTR + 100 * ModulBaseAddr), dOutR);
 							//
 							valRelay = 0;
 							for (int q = 0; q < regCount / 2; q++)
@@ -473,7 +473,7 @@ namespace ModularSystem {
 					// Before the initial read is done, the value changes come from loading data
 					// rather than from the user, so nothing is queued for writing.
 					if (initialReadDone)
-						MainVar.AddRegisterToWrite(modbus.Registers.WriteHolding, (ushort)(regOUTR + 1 + num + 100 * ModulBaseAddr), val);
+						MainVar.AddRegisterToWrite(Registers.WriteHolding, (ushort)(regOUTR + 1 + num + 100 * ModulBaseAddr), val);
 					RefreshOutColor(num, cb);
 				}
 			}
@@ -488,7 +488,7 @@ namespace ModularSystem {
 					ushort val = (ushort)(cb.Value * 1000);
 					regDef[num] = val;
 					if (initialReadDone)
-						MainVar.AddRegisterToWrite(modbus.Registers.WriteHolding, (ushort)(regDefault + num + 100 * ModulBaseAddr), val);
+						MainVar.AddRegisterToWrite(Registers.WriteHolding, (ushort)(regDefault + num + 100 * ModulBaseAddr), val);
 				}
 			}
 		}
@@ -504,7 +504,7 @@ namespace ModularSystem {
 					int num = Int32.Parse(cb.Name.Substring(2, cb.Name.Length - 2)) - 1;
 					ushort val = MainVar.Idx2Unit(cb.SelectedIndex);
 					if (initialReadDone)
-						MainVar.AddRegisterToWrite(modbus.Registers.WriteHolding, (ushort)(startXC1 + num + 100 * ModulBaseAddr), val);
+						MainVar.AddRegisterToWrite(Registers.WriteHolding, (ushort)(startXC1 + num + 100 * ModulBaseAddr), val);
 				}
 			}
 		}
@@ -535,13 +535,13 @@ namespace ModularSystem {
 					}
 
 					if (e.RowIndex == 0)
-						MainVar.AddRegisterToWrite(modbus.Registers.WriteHolding, (ushort)(regRed + 100 * ModulBaseAddr), val);
+						MainVar.AddRegisterToWrite(Registers.WriteHolding, (ushort)(regRed + 100 * ModulBaseAddr), val);
 					else if (e.RowIndex == 1)
-						MainVar.AddRegisterToWrite(modbus.Registers.WriteHolding, (ushort)(regGreen + 100 * ModulBaseAddr), val);
+						MainVar.AddRegisterToWrite(Registers.WriteHolding, (ushort)(regGreen + 100 * ModulBaseAddr), val);
 					else if (e.RowIndex == 2)
-						MainVar.AddRegisterToWrite(modbus.Registers.WriteHolding, (ushort)(regILed + 100 * ModulBaseAddr), val);
+						MainVar.AddRegisterToWrite(Registers.WriteHolding, (ushort)(regILed + 100 * ModulBaseAddr), val);
 					else if (e.RowIndex == 3)
-						MainVar.AddRegisterToWrite(modbus.Registers.WriteHolding, (ushort)(regDefault2 + 100 * ModulBaseAddr), val);
+						MainVar.AddRegisterToWrite(Registers.WriteHolding, (ushort)(regDefault2 + 100 * ModulBaseAddr), val);
 				}
 			}
 		}
