@@ -372,9 +372,8 @@ namespace ModularSystem
                 //Create
                 lastId = 0;
                 int h = 1;
-                // Tab index i - 1 assumes every extension from 1 up to i has produced a tab. When
-                // a slot is skipped as fNoModule, the tab indices and module numbers no longer
-                // line up.
+                // A slot skipped as fNoModule gets no tab, so each module goes into the tab just
+                // added, whose index may be lower than i - 1.
                 for (byte i = 1; i <= ExtCount; i++)
                 {
                     fModTemplate f = GetModule(i);
@@ -386,7 +385,7 @@ namespace ModularSystem
                     f.TopLevel = false;
                     f.FormBorderStyle = FormBorderStyle.None;
                     tcModules.TabPages.Add(i.ToString() + ": " + f.ModulName);
-                    tcModules.TabPages[i - 1].Controls.Add(f);
+                    tcModules.TabPages[tcModules.TabPages.Count - 1].Controls.Add(f);
                     // 874 is the module form width at 96 DPI, scaled by scaleCoeff from
                     // GetFontScaling.
                     f.Width = (int)(874 * scaleCoeff);
@@ -535,15 +534,15 @@ namespace ModularSystem
 
 
             // Modules are closed from the highest key down, and each one is removed after it is
-            // disposed.
+            // disposed. The keys need not run 1..Count: a skipped slot leaves a gap.
             for (int i = MainVar.ModList.Count; i > 0; i--)
             {
-                fModTemplate f = (fModTemplate)MainVar.ModList[(byte)i];
+                fModTemplate f = (fModTemplate)MainVar.ModList.GetByIndex(i - 1);
                 f.Close();
                 f.Dispose();
                 f = null;
 
-                MainVar.ModList.Remove((byte)i);
+                MainVar.ModList.RemoveAt(i - 1);
             }
             tcModules.TabPages.Clear();
 

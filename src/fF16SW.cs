@@ -4,6 +4,8 @@ namespace ModularSystem
     {
         public fF16SW(int pnum, ushort phw, ushort psw, ushort pba) : base(pnum, phw, psw, pba)
         {
+            ModulName = "F16SW";
+            lName.Text = ModulName;
         }
 
         public void extListCreate(bool read) { }

@@ -4,6 +4,8 @@ namespace ModularSystem
     {
         public fF32LED(int pnum, ushort phw, ushort psw, ushort pba) : base(pnum, phw, psw, pba)
         {
+            ModulName = "F32LED";
+            lName.Text = ModulName;
         }
 
         public void extListCreate(bool read) { }

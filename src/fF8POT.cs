@@ -4,6 +4,8 @@ namespace ModularSystem
     {
         public fF8POT(int pnum, ushort phw, ushort psw, ushort pba) : base(pnum, phw, psw, pba)
         {
+            ModulName = "F8POT";
+            lName.Text = ModulName;
         }
 
         public void extListCreate(bool read) { }

@@ -79,6 +79,7 @@ namespace ModularSystem.Tests
         /// </summary>
         public static MainF Start(Action<Config> settings = null)
         {
+            foreach (Form o in Application.OpenForms.Cast<Form>().ToArray()) o.Close();
             Config.Reload();
             if (settings != null) settings(Config.Instance);
             Config.Instance.Save();
@@ -103,9 +104,18 @@ namespace ModularSystem.Tests
             c.OfflineMode = false;
         }
 
+        /// <summary>
+        /// Starts the program on the stand-in over TCP and clicks Connect.
+        /// </summary>
         public static MainF Connect(Device d)
         {
             MainF f = Start(c => Tcp(c, d));
+            return Connect(f);
+        }
+
+        public static MainF Connect(MainF f)
+        {
+            Get<Button>(f, "btConnect").PerformClick();
             Assert.True(Until(() => Get<Label>(f, "lExt").Text != "" && Get<TabControl>(f, "tcModules").Visible), Get<Label>(f, "errLab").Text);
             Pump(300);
             return f;
