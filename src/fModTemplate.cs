@@ -151,8 +151,10 @@ namespace ModularSystem
             base.OnVisibleChanged(e);
             if (Visible && !initialReadDone && !IsDisposed)
             {
-                initialReadDone = true;
+                // Pages tell the values loaded here from a user's edits by initialReadDone, so it
+                // is set after the read.
                 ReadRegisters();
+                initialReadDone = true;
                 StartReadThread();
             }
         }

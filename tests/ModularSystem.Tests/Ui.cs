@@ -52,12 +52,12 @@ namespace ModularSystem.Tests
         /// <summary>
         /// Runs act on the first visible form of type T once the program opens it (in a modal loop).
         /// </summary>
-        public static void OnDialog<T>(Action<T> act) where T : Form
+        public static void OnDialog<T>(Action<T> act, string typeName = null) where T : Form
         {
             System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 };
             t.Tick += (s, e) =>
             {
-                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible && (typeName == null || x.GetType().Name == typeName));
                 if (f == null) return;
                 t.Stop();
                 t.Dispose();
@@ -71,7 +71,7 @@ namespace ModularSystem.Tests
         /// </summary>
         public static void OnMessageBox(string button)
         {
-            OnDialog<Form>(f => f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick());
+            OnDialog<Form>(f => f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick(), "MessageBoxForm");
         }
 
         /// <summary>

@@ -1,0 +1,207 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ModularSystem.Tests
+{
+    /// <summary>
+    /// Each module page as MainF creates it after Connect to the stand-in's sample map.
+    /// </summary>
+    public class PageTests : IDisposable
+    {
+        readonly Device d = new Device(Device.Sample);
+        readonly MainF f;
+
+        public PageTests()
+        {
+            f = Ui.Connect(d);
+        }
+
+        public void Dispose()
+        {
+            Ui.Stop(f);
+            d.Dispose();
+        }
+
+        static T C<T>(Control p, string name) where T : Control
+        {
+            return (T)p.Controls.Find(name, true)[0];
+        }
+
+        static void ClickCell(Control p, string grid, int row, int col)
+        {
+            Ui.Call(C<DataGridView>(p, grid), "OnCellClick", new DataGridViewCellEventArgs(col, row));
+        }
+
+        static string Row(Control p, string grid, int row)
+        {
+            return string.Concat(C<DataGridView>(p, grid).Rows[row].Cells.Cast<DataGridViewCell>().Select(c => c.Value.ToString()));
+        }
+
+        void Written(int reg, int val)
+        {
+            Assert.True(Ui.Until(() => d.Read(3, reg) == val), "HR" + reg + " = " + d.Read(3, reg) + ", expected " + val);
+        }
+
+        void Lock(string button)
+        {
+            Ui.Call(Ui.Get<Button>(f, button), "OnClick", EventArgs.Empty);
+        }
+
+        [Fact]
+        public void E16XI_ShowsInputsInTheirUnits_WritesTypes_AndLocksThem()
+        {
+            fModTemplate p = Ui.Page(f, 0);
+            Assert.IsType<fE16XI>(p);
+            Assert.Equal("XI1 = 2.5 V", C<Label>(p, "r1").Text);
+            Assert.Equal("XI2 = 21.5 °C", C<Label>(p, "r2").Text);
+            C<ComboBox>(p, "cb2").SelectedIndex = 3;
+            Written(137, 4);
+            Lock("btLockConfig");
+            Assert.True(Ui.Until(() => !C<ComboBox>(p, "cb1").Enabled));
+            C<ComboBox>(p, "cb1").SelectedIndex = 2;
+            Ui.Pump(600);
+            Assert.Equal(0, d.Read(3, 136));
+        }
+
+        [Fact]
+        public void E16NTC_ShowsTheNtcListAndWritesTypes()
+        {
+            fModTemplate p = Ui.Page(f, 7);
+            Assert.IsType<fE16NTC>(p);
+            Assert.Equal("NTC 10K", C<ComboBox>(p, "cb1").Text);
+            Assert.Equal("XI1 = 25.3 °C", C<Label>(p, "r1").Text);
+            C<ComboBox>(p, "cb1").SelectedIndex = 11;
+            Written(836, 15);
+        }
+
+        [Fact]
+        public void E4II4IO_ShowsCurrents_WritesOutputsInAutomatic_AndDefaultsWhileEnabled()
+        {
+            fModTemplate p = Ui.Page(f, 2);
+            Assert.Equal("AI-I2 = 12.5 mA", C<Label>(p, "in2").Text);
+            Assert.Equal(20m, C<NumericUpDown>(p, "out2").Value);
+            Assert.Equal("A1AA", Row(p, "gr4", 0));
+            Assert.False(C<NumericUpDown>(p, "out2").Enabled);
+            C<NumericUpDown>(p, "out1").Value = 5;
+            Written(301, 5000);
+            Assert.True(Ui.Until(() => C<Label>(p, "uout1").Text == "AO-I1 = 5 mA"));
+            C<NumericUpDown>(p, "def2").Value = 3;
+            Written(372, 3000);
+            Lock("btLockDef");
+            C<NumericUpDown>(p, "def2").Value = 4;
+            Ui.Pump(600);
+            Assert.Equal(3000, d.Read(3, 372));
+        }
+
+        [Fact]
+        public void E4DI4XI2UO2R_ShowsItsRows_AndWritesRelayLedAndOutput()
+        {
+            fModTemplate p = Ui.Page(f, 3);
+            Assert.Equal("1000", Row(p, "grDi", 0));
+            Assert.Equal("1100", Row(p, "grDi", 1));
+            Assert.Equal("1A", Row(p, "grRelay", 2));
+            Assert.Equal("10", Row(p, "grRelay", 3));
+            Assert.Equal("1000", Row(p, "grManual", 0));
+            Assert.Equal("01", Row(p, "grManual2", 3));
+            Assert.Equal("XI1 = 7.5 V", C<Label>(p, "r1").Text);
+            Assert.Equal("XI2 = 23 °C", C<Label>(p, "r2").Text);
+            Assert.Equal(0.7m, C<NumericUpDown>(p, "pot2").Value);
+            Assert.Equal(1m, C<NumericUpDown>(p, "def1").Value);
+            Assert.Equal(2.5m, C<NumericUpDown>(p, "out2").Value);
+
+            ClickCell(p, "grRelay", 3, 1);
+            Written(400, 3);
+            ClickCell(p, "grManual", 0, 1);
+            Written(430, 19);
+            C<NumericUpDown>(p, "out2").Value = 3;
+            Written(402, 3000);
+            C<ComboBox>(p, "cb1").SelectedIndex = 2;
+            Written(436, 3);
+        }
+
+        [Fact]
+        public void E6RW_ShowsRelaysWithManualSwitches_AndWritesEachRowUnderItsLock()
+        {
+            fModTemplate p = Ui.Page(f, 1);
+            Assert.Equal("111000", Row(p, "gr6", 0));
+            Assert.Equal("A1AAAA", Row(p, "gr6", 2));
+            Assert.Equal("101000", Row(p, "gr6", 3));
+            ClickCell(p, "gr6", 3, 1);
+            ClickCell(p, "gr6", 3, 3);
+            Written(200, 13);
+            ClickCell(p, "grManual", 0, 2);
+            Written(230, 5);
+            ClickCell(p, "grManual", 3, 0);
+            Written(270, 5);
+            Lock("btLockConfig");
+            ClickCell(p, "grManual", 1, 0);
+            Ui.Pump(600);
+            Assert.Equal(2, d.Read(3, 231));
+        }
+
+        [Fact]
+        public void E8HL_ShowsOutputsAndWritesThem()
+        {
+            fModTemplate p = Ui.Page(f, 9);
+            Assert.Equal("11000000", Row(p, "gr8", 3));
+            Assert.Equal("01100000", Row(p, "grManual", 1));
+            ClickCell(p, "gr8", 3, 2);
+            Written(1000, 7);
+            ClickCell(p, "grManual", 1, 0);
+            Written(1031, 7);
+            ClickCell(p, "grManual", 3, 0);
+            Written(1070, 9);
+        }
+
+        [Fact]
+        public void E3PWR_ShowsMeterValues_WritesTheRatio_AndClearsAfterYes()
+        {
+            fModTemplate p = Ui.Page(f, 8);
+            Assert.Equal("U1 = 230 V", C<Label>(p, "r1").Text);
+            Assert.Equal("pEnergy1 = 0.0015 kW*h", C<Label>(p, "r11").Text);
+            Assert.Equal(0.5m, C<NumericUpDown>(p, "ctrEdit").Value);
+            C<NumericUpDown>(p, "ctrEdit").Value = 2.5m;
+            Written(954, 250);
+            Ui.OnMessageBox("No");
+            C<Button>(p, "btClear").PerformClick();
+            Ui.Pump(600);
+            Assert.Equal(0, d.Read(3, 900));
+            Ui.OnMessageBox("Yes");
+            C<Button>(p, "btClear").PerformClick();
+            Written(900, 0xDEAD);
+        }
+
+        [Fact]
+        public void PlainAndUnknownKinds_ShowTheirTabByName()
+        {
+            fModTemplate p = Ui.Page(f, 10);
+            Assert.IsType<fE8R>(p);
+            Assert.Equal("E8R", C<Label>(p, "lName").Text);
+            Ui.Stop(f);
+            using (Device u = new Device("IR0 = 2600\nIR3 = 1\nIR100 = 999\n"))
+            {
+                MainF g = Ui.Connect(u);
+                Assert.Equal("1: 999", Ui.Get<TabControl>(g, "tcModules").TabPages[0].Text);
+                Assert.Equal(typeof(fModTemplate), Ui.Page(g, 0).GetType());
+                Ui.Stop(g);
+            }
+        }
+
+        [Fact]
+        public void Polling_FollowsTheSelectedTabOnly()
+        {
+            fModTemplate p = Ui.Page(f, 0);
+            Label r1 = C<Label>(p, "r1");
+            d.Set("IR104", 5000);
+            Assert.True(Ui.Until(() => r1.Text == "XI1 = 5 V"));
+            Ui.Page(f, 1);
+            d.Set("IR104", 7000);
+            Ui.Pump(1500);
+            Assert.Equal("XI1 = 5 V", r1.Text);
+            Ui.Page(f, 0);
+            Assert.True(Ui.Until(() => r1.Text == "XI1 = 7 V"));
+        }
+    }
+}
