@@ -1380,15 +1380,15 @@ namespace ModularSystem
                     while (!inStream.EndOfStream)
                     {
                         string line = "";
-                        // Blank lines between module sections are skipped. A header found on the
-                        // very last line is not loaded as a module.
+                        // Blank lines between module sections are skipped. A header on the very
+                        // last line is a module without register lines.
                         while (line.Trim() == "")
                         {
                             line = inStream.ReadLine();
                             if (inStream.EndOfStream)
                                 break;
                         }
-                        if (!inStream.EndOfStream)
+                        if (line.Trim() != "")
                         {
                             // Modules are numbered in file order from 1, whatever base address the
                             // file gives them.

@@ -335,7 +335,7 @@ namespace ModularSystem
         public override void SaveConfig(StreamWriter outStream)
         {
             outStream.WriteLine("");
-            outStream.WriteLine("{0}e4ii4io: HW={1}, SW={2}" ,MainVar.GetModSlave(ModulNum), modHw, modSw, modbus.MultiSlaveMode ? 0 : ModulBaseAddr * 100);
+            outStream.WriteLine("{0}e4ii4io: HW={1}, SW={2}, BA={3}" ,MainVar.GetModSlave(ModulNum), modHw, modSw, modbus.MultiSlaveMode ? 0 : ModulBaseAddr * 100);
 
             //vystup
             byte y = (byte)ModulBaseAddr;

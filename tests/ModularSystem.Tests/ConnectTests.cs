@@ -177,7 +177,8 @@ namespace ModularSystem.Tests
                 Ui.Stop(f);
                 string log = File.ReadAllText(Logger.LogFile);
                 Assert.Contains("Read Input reg=0 cnt=4", log);
-                Assert.Contains("<- 00 ", log);
+                Assert.Matches("-> ([0-9A-F]{2} ){12}", log);
+                Assert.Matches("<- ([0-9A-F]{2} ){9}", log);
                 Assert.Contains("Read base module is OK, ExtCount=11", log);
             }
         }

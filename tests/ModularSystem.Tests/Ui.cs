@@ -75,11 +75,32 @@ namespace ModularSystem.Tests
         }
 
         /// <summary>
+        /// Answers the next file dialog with this path.
+        /// </summary>
+        public static void OnFileDialog(string path)
+        {
+            OnDialog<Form>(f =>
+            {
+                f.Controls.OfType<ComboBox>().First(c => c.Text == "mb_config.txt").Text = path;
+                f.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+            }, "DialogForm");
+        }
+
+        /// <summary>
         /// Starts the main window with these settings, as the program does.
         /// </summary>
         public static MainF Start(Action<Config> settings = null)
         {
             foreach (Form o in Application.OpenForms.Cast<Form>().ToArray()) o.Close();
+            // The program's statics as a new process has them.
+            MainVar.mb.Close();
+            MainVar.LoadFromHW = false;
+            MainVar.WriteToHWMode = false;
+            MainVar.ModList.Clear();
+            modbus.MultiSlaveMode = false;
+            Application.ThreadException -= Record;
+            Application.ThreadException += Record;
+            Errors = null;
             Config.Reload();
             if (settings != null) settings(Config.Instance);
             Config.Instance.Save();
@@ -93,6 +114,17 @@ namespace ModularSystem.Tests
         {
             if (!f.IsDisposed) f.Close();
             Pump(100);
+            Assert.True(Errors == null, Errors);
+        }
+
+        /// <summary>
+        /// An exception no handler of the program caught: the test fails with it at Stop.
+        /// </summary>
+        public static string Errors;
+
+        static void Record(object sender, ThreadExceptionEventArgs e)
+        {
+            Errors += e.Exception + "\n";
         }
 
         public static void Tcp(Config c, Device d)
