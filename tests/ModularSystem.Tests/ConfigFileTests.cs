@@ -8,16 +8,6 @@ namespace ModularSystem.Tests
 {
     public class ConfigFileTests
     {
-        static T C<T>(Control p, string name) where T : Control
-        {
-            return (T)p.Controls.Find(name, true)[0];
-        }
-
-        static string[] Tabs(MainF f)
-        {
-            return Ui.Get<TabControl>(f, "tcModules").TabPages.Cast<TabPage>().Select(p => p.Text).ToArray();
-        }
-
         static MainF Offline(Device d)
         {
             return Ui.Start(c => { Ui.Tcp(c, d); c.OfflineMode = true; });
@@ -55,7 +45,7 @@ namespace ModularSystem.Tests
                 string text = string.Join("\n", lines);
                 foreach (string s in new[] { "e16xi: HW=30, SW=2, BA=100", "e6rw: HW=50, SW=1, BA=200", "e4ii4io: HW=70, SW=1, BA=300",
                     "e4di4xi2uo2r: HW=95, SW=1, BA=400", "e16ntc: HW=140, SW=1, BA=800", "e3pwr: HW=190, SW=1, BA=900",
-                    "e8hl: HW=200, SW=1, BA=1000", "e8r: HW=20, SW=1, BA=1100",
+                    "e8hl: HW=200, SW=1, BA=1000", "e8r: HW=20, SW=1, BA=1100", "f32led: HW=110, SW=1, BA=500", "HR530 = 8193 ",
                     "HR137 = 3 ", "HR230 = 1 ", "HR302 = 20000", "HR430 = 17 ", "HR836 = 16 ", "HR954 = 50 ", "HR1000 = 3 " })
                     Assert.Contains(s, text);
             }
@@ -71,21 +61,21 @@ namespace ModularSystem.Tests
                 Ui.Get<ComboBox>(f, "cbDevice").SelectedIndex = 0;
                 Assert.True(Ui.Get<CheckBox>(f, "cbMultiSlave").Visible);
                 Ui.Get<NumericUpDown>(f, "edExtCount").Value = 3;
-                Assert.Equal(new[] { "1: Empty", "2: Empty", "3: Empty" }, Tabs(f));
+                Assert.Equal(new[] { "1: Empty", "2: Empty", "3: Empty" }, Ui.Tabs(f));
                 Assert.False(Ui.Get<CheckBox>(f, "cbMultiSlave").Enabled);
 
                 fModTemplate slot = Ui.Page(f, 1);
                 Assert.True(slot.cbModType.Visible);
                 slot.cbModType.SelectedIndex = 19;
                 Ui.Pump(300);
-                Assert.Equal("2: E8HL", Tabs(f)[1]);
+                Assert.Equal("2: E8HL", Ui.Tabs(f)[1]);
                 fModTemplate p = Ui.Page(f, 1);
                 Assert.IsType<fE8HL>(p);
                 Assert.Same(p, MainVar.ModList[(byte)2]);
-                Assert.Equal("00000000", string.Concat(C<DataGridView>(p, "gr8").Rows[3].Cells.Cast<DataGridViewCell>().Select(c => c.Value)));
+                Assert.Equal("00000000", Ui.Row(p, "gr8", 3));
 
                 Ui.Get<NumericUpDown>(f, "edExtCount").Value = 1;
-                Assert.Equal(new[] { "1: Empty" }, Tabs(f));
+                Assert.Equal(new[] { "1: Empty" }, Ui.Tabs(f));
                 Ui.Stop(f);
             }
         }
@@ -98,17 +88,17 @@ namespace ModularSystem.Tests
                 file = Saved(d);
             MainF f = Ui.Start(c => c.OfflineMode = true);
             Load(f, file);
-            Assert.Equal(new[] { "1: E16XI", "2: E6RW", "3: E4II4IO", "4: E4DI4XI2UO2R", "5: F32LED", "6: F16SW", "7: F8POT",
-                "8: E16NTC", "9: E3PWR", "10: E8HL", "11: E8R" }, Tabs(f));
+            Assert.Equal(ConnectTests.SampleTabs, Ui.Tabs(f));
             Assert.Equal("2600", Ui.Get<Label>(f, "lhw").Text);
             Assert.Equal(2.5m, Ui.Get<NumericUpDown>(f, "v1").Value);
-            Assert.Equal("XI2 = 21.5 °C", C<Label>(Ui.Page(f, 0), "r2").Text);
-            Assert.Equal("101000", string.Concat(C<DataGridView>(Ui.Page(f, 1), "gr6").Rows[3].Cells.Cast<DataGridViewCell>().Select(c => c.Value)));
-            Assert.Equal(20m, C<NumericUpDown>(Ui.Page(f, 2), "out2").Value);
-            Assert.Equal(1m, C<NumericUpDown>(Ui.Page(f, 3), "def1").Value);
-            Assert.Equal("NTC 10K", C<ComboBox>(Ui.Page(f, 7), "cb1").Text);
-            Assert.Equal("U1 = 230 V", C<Label>(Ui.Page(f, 8), "r1").Text);
-            Assert.Equal("01100000", string.Concat(C<DataGridView>(Ui.Page(f, 9), "grManual").Rows[1].Cells.Cast<DataGridViewCell>().Select(c => c.Value)));
+            Assert.Equal("XI2 = 21.5 °C", Ui.C<Label>(Ui.Page(f, 0), "r2").Text);
+            Assert.Equal("101000", Ui.Row(Ui.Page(f, 1), "gr6", 3));
+            Assert.Equal(20m, Ui.C<NumericUpDown>(Ui.Page(f, 2), "out2").Value);
+            Assert.Equal(1m, Ui.C<NumericUpDown>(Ui.Page(f, 3), "def1").Value);
+            Assert.Equal("0.1", Ui.C<DataGridView>(Ui.Page(f, 4), "grMap1").Rows[3].Cells[0].Value);
+            Assert.Equal("NTC 10K", Ui.C<ComboBox>(Ui.Page(f, 7), "cb1").Text);
+            Assert.Equal("U1 = 230 V", Ui.C<Label>(Ui.Page(f, 8), "r1").Text);
+            Assert.Equal("01100000", Ui.Row(Ui.Page(f, 9), "grManual", 1));
 
             File.WriteAllText(file, File.ReadAllText(file).Replace("e6rw: HW=50,", "e6rw: HW=x,"));
             Load(f, file);
@@ -124,7 +114,7 @@ namespace ModularSystem.Tests
                 string file = Saved(d);
                 MainF f = Ui.Start(c => c.OfflineMode = true);
                 Load(f, file);
-                Assert.Equal(8m, C<NumericUpDown>(Ui.Page(f, 0), "out1").Value);
+                Assert.Equal(8m, Ui.C<NumericUpDown>(Ui.Page(f, 0), "out1").Value);
                 Ui.Stop(f);
             }
         }
@@ -213,12 +203,12 @@ namespace ModularSystem.Tests
                 MainF f = Offline(d);
                 Ui.OnMessageBox("No");
                 Ui.Get<ToolStripMenuItem>(f, "mnReadFromHardware").PerformClick();
-                Assert.Empty(Tabs(f));
+                Assert.Empty(Ui.Tabs(f));
                 Ui.OnMessageBox("Yes");
                 Ui.Get<Button>(f, "btLoadHWOffline").PerformClick();
-                Assert.Equal(11, Tabs(f).Length);
+                Assert.Equal(11, Ui.Tabs(f).Length);
                 Assert.Equal("2600", Ui.Get<Label>(f, "lhw").Text);
-                Assert.Equal("XI1 = 2.5 V", C<Label>(Ui.Page(f, 0), "r1").Text);
+                Assert.Equal("XI1 = 2.5 V", Ui.C<Label>(Ui.Page(f, 0), "r1").Text);
                 Ui.Stop(f);
             }
         }

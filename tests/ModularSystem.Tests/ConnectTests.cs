@@ -7,24 +7,13 @@ namespace ModularSystem.Tests
 {
     public class ConnectTests
     {
-        static string[] Tabs(MainF f)
-        {
-            return Ui.Get<TabControl>(f, "tcModules").TabPages.Cast<TabPage>().Select(p => p.Text).ToArray();
-        }
-
-        static string Row(MainF f, int row)
-        {
-            DataGridView gr = Ui.Get<DataGridView>(f, "grCh");
-            return string.Concat(gr.Rows[row].Cells.Cast<DataGridViewCell>().Select(c => c.Value.ToString()));
-        }
-
         // The lock buttons are hidden in the main window's designer: their Click is raised directly.
         static void Click(Button b)
         {
             Ui.Call(b, "OnClick", System.EventArgs.Empty);
         }
 
-        static readonly string[] SampleTabs = { "1: E16XI", "2: E6RW", "3: E4II4IO", "4: E4DI4XI2UO2R", "5: F32LED", "6: F16SW",
+        internal static readonly string[] SampleTabs = { "1: E16XI", "2: E6RW", "3: E4II4IO", "4: E4DI4XI2UO2R", "5: F32LED", "6: F16SW",
             "7: F8POT", "8: E16NTC", "9: E3PWR", "10: E8HL", "11: E8R" };
 
         [Fact]
@@ -37,8 +26,8 @@ namespace ModularSystem.Tests
                 Assert.Equal("3", Ui.Get<Label>(f, "lsw").Text);
                 Assert.Equal("11", Ui.Get<Label>(f, "lExt").Text);
                 Assert.Equal("Modul 2020: b01", Ui.Get<Label>(f, "label3").Text);
-                Assert.Equal("10100000", Row(f, 0));
-                Assert.True(Ui.Until(() => Row(f, 1) == "01000000"));
+                Assert.Equal("10100000", Ui.Row(f, "grCh", 0));
+                Assert.True(Ui.Until(() => Ui.Row(f, "grCh", 1) == "01000000"));
                 Assert.Equal(2.5m, Ui.Get<NumericUpDown>(f, "v1").Value);
                 Assert.Equal(5m, Ui.Get<NumericUpDown>(f, "monoflop").Value);
                 Assert.True(Ui.Get<CheckBox>(f, "cbHRbackread").Checked);
@@ -46,7 +35,7 @@ namespace ModularSystem.Tests
                 Assert.Equal(0x1234, d.Read(3, 32));
                 Assert.Equal("CONFIG ENABLED", Ui.Get<Button>(f, "btLockConfig").Text);
                 Assert.Equal("DEFAULT ENABLED", Ui.Get<Button>(f, "btLockDef").Text);
-                Assert.Equal(SampleTabs, Tabs(f));
+                Assert.Equal(SampleTabs, Ui.Tabs(f));
                 Assert.Equal("Disconnect", Ui.Get<Button>(f, "btConnect").Text);
                 Ui.Stop(f);
             }
@@ -59,8 +48,8 @@ namespace ModularSystem.Tests
             {
                 MainF f = Ui.Connect(Ui.Start(c => { c.modtype = 0; c.portname = d.Pty; c.baudid = 3; c.databits = 3; c.parity = 0; c.slaveId = 1; c.OfflineMode = false; }));
                 Assert.Equal("2600", Ui.Get<Label>(f, "lhw").Text);
-                Assert.Equal("10100000", Row(f, 0));
-                Assert.Equal(SampleTabs, Tabs(f));
+                Assert.Equal("10100000", Ui.Row(f, "grCh", 0));
+                Assert.Equal(SampleTabs, Ui.Tabs(f));
                 Assert.StartsWith("Config RTU: " + d.Pty + ",38400,8,N,1  Addr=1", Ui.Get<Button>(f, "btConfig").Text);
                 Ui.Stop(f);
             }
@@ -74,7 +63,7 @@ namespace ModularSystem.Tests
                 MainF f = Ui.Connect(d);
                 Assert.True(Ui.Get<CheckBox>(f, "cbMultiSlave").Checked);
                 Assert.True(modbus.MultiSlaveMode);
-                Assert.Equal(SampleTabs, Tabs(f));
+                Assert.Equal(SampleTabs, Ui.Tabs(f));
                 fModTemplate p = Ui.Page(f, 0);
                 Assert.Equal("XI1 = 2.5 V", p.Controls.Find("r1", true)[0].Text);
                 Ui.Stop(f);
@@ -88,9 +77,9 @@ namespace ModularSystem.Tests
             {
                 MainF f = Ui.Connect(d);
                 d.Set("IR2", 0x82);
-                Assert.True(Ui.Until(() => Row(f, 0) == "01000001"));
+                Assert.True(Ui.Until(() => Ui.Row(f, "grCh", 0) == "01000001"));
                 d.Set("IR3", 10);
-                Assert.True(Ui.Until(() => Tabs(f).Length == 10 && Ui.Get<Label>(f, "lExt").Text == "10"));
+                Assert.True(Ui.Until(() => Ui.Tabs(f).Length == 10 && Ui.Get<Label>(f, "lExt").Text == "10"));
                 d.Set("IR3", 16);
                 Assert.True(Ui.Until(() => Ui.Get<Button>(f, "btConnect").Text == "Connect"));
                 Assert.StartsWith("Error extentions count = 16", Ui.Get<Label>(f, "errLab").Text);
@@ -145,7 +134,7 @@ namespace ModularSystem.Tests
                 Assert.True(Ui.Until(() => Ui.Get<Label>(f, "errLab").Text != ""));
                 Assert.Contains("127.0.0.1:" + d.Port, Ui.Get<Label>(f, "errLab").Text);
                 Assert.Equal("Connect", Ui.Get<Button>(f, "btConnect").Text);
-                Assert.Empty(Tabs(f));
+                Assert.Empty(Ui.Tabs(f));
                 Ui.Stop(f);
             }
         }
@@ -157,7 +146,7 @@ namespace ModularSystem.Tests
             {
                 MainF f = Ui.Connect(d);
                 Ui.Get<Button>(f, "btConnect").PerformClick();
-                Assert.Empty(Tabs(f));
+                Assert.Empty(Ui.Tabs(f));
                 Assert.Equal("", Ui.Get<Label>(f, "lhw").Text);
                 Assert.Equal("", Ui.Get<Label>(f, "lExt").Text);
                 Assert.Equal("Connect", Ui.Get<Button>(f, "btConnect").Text);
@@ -189,7 +178,7 @@ namespace ModularSystem.Tests
             using (Device d = new Device(Device.Sample.Replace("IR100 = 30", "IR100 = 0")))
             {
                 MainF f = Ui.Connect(d);
-                Assert.Equal(SampleTabs.Skip(1).ToArray(), Tabs(f));
+                Assert.Equal(SampleTabs.Skip(1).ToArray(), Ui.Tabs(f));
                 Assert.Equal("", Ui.Get<Label>(f, "errLab").Text);
                 Ui.Stop(f);
             }

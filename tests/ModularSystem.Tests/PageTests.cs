@@ -24,19 +24,9 @@ namespace ModularSystem.Tests
             d.Dispose();
         }
 
-        static T C<T>(Control p, string name) where T : Control
-        {
-            return (T)p.Controls.Find(name, true)[0];
-        }
-
         static void ClickCell(Control p, string grid, int row, int col)
         {
-            Ui.Call(C<DataGridView>(p, grid), "OnCellClick", new DataGridViewCellEventArgs(col, row));
-        }
-
-        static string Row(Control p, string grid, int row)
-        {
-            return string.Concat(C<DataGridView>(p, grid).Rows[row].Cells.Cast<DataGridViewCell>().Select(c => c.Value.ToString()));
+            Ui.Call(Ui.C<DataGridView>(p, grid), "OnCellClick", new DataGridViewCellEventArgs(col, row));
         }
 
         void Written(int reg, int val)
@@ -54,13 +44,13 @@ namespace ModularSystem.Tests
         {
             fModTemplate p = Ui.Page(f, 0);
             Assert.IsType<fE16XI>(p);
-            Assert.Equal("XI1 = 2.5 V", C<Label>(p, "r1").Text);
-            Assert.Equal("XI2 = 21.5 °C", C<Label>(p, "r2").Text);
-            C<ComboBox>(p, "cb2").SelectedIndex = 3;
+            Assert.Equal("XI1 = 2.5 V", Ui.C<Label>(p, "r1").Text);
+            Assert.Equal("XI2 = 21.5 °C", Ui.C<Label>(p, "r2").Text);
+            Ui.C<ComboBox>(p, "cb2").SelectedIndex = 3;
             Written(137, 4);
             Lock("btLockConfig");
-            Assert.True(Ui.Until(() => !C<ComboBox>(p, "cb1").Enabled));
-            C<ComboBox>(p, "cb1").SelectedIndex = 2;
+            Assert.True(Ui.Until(() => !Ui.C<ComboBox>(p, "cb1").Enabled));
+            Ui.C<ComboBox>(p, "cb1").SelectedIndex = 2;
             Ui.Pump(600);
             Assert.Equal(0, d.Read(3, 136));
         }
@@ -70,9 +60,9 @@ namespace ModularSystem.Tests
         {
             fModTemplate p = Ui.Page(f, 7);
             Assert.IsType<fE16NTC>(p);
-            Assert.Equal("NTC 10K", C<ComboBox>(p, "cb1").Text);
-            Assert.Equal("XI1 = 25.3 °C", C<Label>(p, "r1").Text);
-            C<ComboBox>(p, "cb1").SelectedIndex = 11;
+            Assert.Equal("NTC 10K", Ui.C<ComboBox>(p, "cb1").Text);
+            Assert.Equal("XI1 = 25.3 °C", Ui.C<Label>(p, "r1").Text);
+            Ui.C<ComboBox>(p, "cb1").SelectedIndex = 11;
             Written(836, 15);
         }
 
@@ -80,17 +70,17 @@ namespace ModularSystem.Tests
         public void E4II4IO_ShowsCurrents_WritesOutputsInAutomatic_AndDefaultsWhileEnabled()
         {
             fModTemplate p = Ui.Page(f, 2);
-            Assert.Equal("AI-I2 = 12.5 mA", C<Label>(p, "in2").Text);
-            Assert.Equal(20m, C<NumericUpDown>(p, "out2").Value);
-            Assert.Equal("A1AA", Row(p, "gr4", 0));
-            Assert.False(C<NumericUpDown>(p, "out2").Enabled);
-            C<NumericUpDown>(p, "out1").Value = 5;
+            Assert.Equal("AI-I2 = 12.5 mA", Ui.C<Label>(p, "in2").Text);
+            Assert.Equal(20m, Ui.C<NumericUpDown>(p, "out2").Value);
+            Assert.Equal("A1AA", Ui.Row(p, "gr4", 0));
+            Assert.False(Ui.C<NumericUpDown>(p, "out2").Enabled);
+            Ui.C<NumericUpDown>(p, "out1").Value = 5;
             Written(301, 5000);
-            Assert.True(Ui.Until(() => C<Label>(p, "uout1").Text == "AO-I1 = 5 mA"));
-            C<NumericUpDown>(p, "def2").Value = 3;
+            Assert.True(Ui.Until(() => Ui.C<Label>(p, "uout1").Text == "AO-I1 = 5 mA"));
+            Ui.C<NumericUpDown>(p, "def2").Value = 3;
             Written(372, 3000);
             Lock("btLockDef");
-            C<NumericUpDown>(p, "def2").Value = 4;
+            Ui.C<NumericUpDown>(p, "def2").Value = 4;
             Ui.Pump(600);
             Assert.Equal(3000, d.Read(3, 372));
         }
@@ -99,25 +89,25 @@ namespace ModularSystem.Tests
         public void E4DI4XI2UO2R_ShowsItsRows_AndWritesRelayLedAndOutput()
         {
             fModTemplate p = Ui.Page(f, 3);
-            Assert.Equal("1000", Row(p, "grDi", 0));
-            Assert.Equal("1100", Row(p, "grDi", 1));
-            Assert.Equal("1A", Row(p, "grRelay", 2));
-            Assert.Equal("10", Row(p, "grRelay", 3));
-            Assert.Equal("1000", Row(p, "grManual", 0));
-            Assert.Equal("01", Row(p, "grManual2", 3));
-            Assert.Equal("XI1 = 7.5 V", C<Label>(p, "r1").Text);
-            Assert.Equal("XI2 = 23 °C", C<Label>(p, "r2").Text);
-            Assert.Equal(0.7m, C<NumericUpDown>(p, "pot2").Value);
-            Assert.Equal(1m, C<NumericUpDown>(p, "def1").Value);
-            Assert.Equal(2.5m, C<NumericUpDown>(p, "out2").Value);
+            Assert.Equal("1000", Ui.Row(p, "grDi", 0));
+            Assert.Equal("1100", Ui.Row(p, "grDi", 1));
+            Assert.Equal("1A", Ui.Row(p, "grRelay", 2));
+            Assert.Equal("10", Ui.Row(p, "grRelay", 3));
+            Assert.Equal("1000", Ui.Row(p, "grManual", 0));
+            Assert.Equal("01", Ui.Row(p, "grManual2", 3));
+            Assert.Equal("XI1 = 7.5 V", Ui.C<Label>(p, "r1").Text);
+            Assert.Equal("XI2 = 23 °C", Ui.C<Label>(p, "r2").Text);
+            Assert.Equal(0.7m, Ui.C<NumericUpDown>(p, "pot2").Value);
+            Assert.Equal(1m, Ui.C<NumericUpDown>(p, "def1").Value);
+            Assert.Equal(2.5m, Ui.C<NumericUpDown>(p, "out2").Value);
 
             ClickCell(p, "grRelay", 3, 1);
             Written(400, 3);
             ClickCell(p, "grManual", 0, 1);
             Written(430, 19);
-            C<NumericUpDown>(p, "out2").Value = 3;
+            Ui.C<NumericUpDown>(p, "out2").Value = 3;
             Written(402, 3000);
-            C<ComboBox>(p, "cb1").SelectedIndex = 2;
+            Ui.C<ComboBox>(p, "cb1").SelectedIndex = 2;
             Written(436, 3);
         }
 
@@ -125,9 +115,9 @@ namespace ModularSystem.Tests
         public void E6RW_ShowsRelaysWithManualSwitches_AndWritesEachRowUnderItsLock()
         {
             fModTemplate p = Ui.Page(f, 1);
-            Assert.Equal("111000", Row(p, "gr6", 0));
-            Assert.Equal("A1AAAA", Row(p, "gr6", 2));
-            Assert.Equal("101000", Row(p, "gr6", 3));
+            Assert.Equal("111000", Ui.Row(p, "gr6", 0));
+            Assert.Equal("A1AAAA", Ui.Row(p, "gr6", 2));
+            Assert.Equal("101000", Ui.Row(p, "gr6", 3));
             ClickCell(p, "gr6", 3, 1);
             ClickCell(p, "gr6", 3, 3);
             Written(200, 13);
@@ -145,8 +135,8 @@ namespace ModularSystem.Tests
         public void E8HL_ShowsOutputsAndWritesThem()
         {
             fModTemplate p = Ui.Page(f, 9);
-            Assert.Equal("11000000", Row(p, "gr8", 3));
-            Assert.Equal("01100000", Row(p, "grManual", 1));
+            Assert.Equal("11000000", Ui.Row(p, "gr8", 3));
+            Assert.Equal("01100000", Ui.Row(p, "grManual", 1));
             ClickCell(p, "gr8", 3, 2);
             Written(1000, 7);
             ClickCell(p, "grManual", 1, 0);
@@ -159,17 +149,17 @@ namespace ModularSystem.Tests
         public void E3PWR_ShowsMeterValues_WritesTheRatio_AndClearsAfterYes()
         {
             fModTemplate p = Ui.Page(f, 8);
-            Assert.Equal("U1 = 230 V", C<Label>(p, "r1").Text);
-            Assert.Equal("pEnergy1 = 0.0015 kW*h", C<Label>(p, "r11").Text);
-            Assert.Equal(0.5m, C<NumericUpDown>(p, "ctrEdit").Value);
-            C<NumericUpDown>(p, "ctrEdit").Value = 2.5m;
+            Assert.Equal("U1 = 230 V", Ui.C<Label>(p, "r1").Text);
+            Assert.Equal("pEnergy1 = 0.0015 kW*h", Ui.C<Label>(p, "r11").Text);
+            Assert.Equal(0.5m, Ui.C<NumericUpDown>(p, "ctrEdit").Value);
+            Ui.C<NumericUpDown>(p, "ctrEdit").Value = 2.5m;
             Written(954, 250);
             Ui.OnMessageBox("No");
-            C<Button>(p, "btClear").PerformClick();
+            Ui.C<Button>(p, "btClear").PerformClick();
             Ui.Pump(600);
             Assert.Equal(0, d.Read(3, 900));
             Ui.OnMessageBox("Yes");
-            C<Button>(p, "btClear").PerformClick();
+            Ui.C<Button>(p, "btClear").PerformClick();
             Written(900, 0xDEAD);
         }
 
@@ -178,7 +168,7 @@ namespace ModularSystem.Tests
         {
             fModTemplate p = Ui.Page(f, 10);
             Assert.IsType<fE8R>(p);
-            Assert.Equal("E8R", C<Label>(p, "lName").Text);
+            Assert.Equal("E8R", Ui.C<Label>(p, "lName").Text);
             Ui.Stop(f);
             using (Device u = new Device("IR0 = 2600\nIR3 = 1\nIR100 = 999\n"))
             {
@@ -193,7 +183,7 @@ namespace ModularSystem.Tests
         public void Polling_FollowsTheSelectedTabOnly()
         {
             fModTemplate p = Ui.Page(f, 0);
-            Label r1 = C<Label>(p, "r1");
+            Label r1 = Ui.C<Label>(p, "r1");
             d.Set("IR104", 5000);
             Assert.True(Ui.Until(() => r1.Text == "XI1 = 5 V"));
             Ui.Page(f, 1);

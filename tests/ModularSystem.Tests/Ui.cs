@@ -44,6 +44,24 @@ namespace ModularSystem.Tests
             throw new MissingFieldException(name);
         }
 
+        public static T C<T>(Control p, string name) where T : Control
+        {
+            return (T)p.Controls.Find(name, true)[0];
+        }
+
+        /// <summary>
+        /// The values of a grid row as one string.
+        /// </summary>
+        public static string Row(Control p, string grid, int row)
+        {
+            return string.Concat(C<DataGridView>(p, grid).Rows[row].Cells.Cast<DataGridViewCell>().Select(c => c.Value));
+        }
+
+        public static string[] Tabs(MainF f)
+        {
+            return Get<TabControl>(f, "tcModules").TabPages.Cast<TabPage>().Select(p => p.Text).ToArray();
+        }
+
         public static object Call(object o, string name, params object[] args)
         {
             return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
