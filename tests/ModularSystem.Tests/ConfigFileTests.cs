@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -114,6 +115,7 @@ namespace ModularSystem.Tests
                 string file = Saved(d);
                 MainF f = Ui.Start(c => c.OfflineMode = true);
                 Load(f, file);
+                Assert.Equal(Color.FromArgb(0, 192, 0), ((Bitmap)Ui.Get<Label>(f, "lbExtRemapActive").Image).GetPixel(8, 8));
                 Assert.Equal(8m, Ui.C<NumericUpDown>(Ui.Page(f, 0), "out1").Value);
                 Ui.Stop(f);
             }
