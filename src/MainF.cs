@@ -1693,7 +1693,7 @@ namespace ModularSystem
                 // Each module whose first read is not done is visited in turn, so that its values
                 // are loaded before saving. The tabs stay disabled meanwhile so the user cannot
                 // switch away.
-                for (int i = 0; i < ExtCount; i++)
+                for (int i = 0; i < tcModules.TabPages.Count; i++)
                 {
                     if (tcModules.TabPages[i].Controls.Count > 0)
                     {

@@ -180,6 +180,10 @@ namespace ModularSystem.Tests
                 MainF f = Ui.Connect(d);
                 Assert.Equal(SampleTabs.Skip(1).ToArray(), Ui.Tabs(f));
                 Assert.Equal("", Ui.Get<Label>(f, "errLab").Text);
+                string file = Path.Combine(Path.GetTempPath(), System.Guid.NewGuid() + ".txt");
+                Ui.OnFileDialog(file);
+                Ui.Get<Button>(f, "btSaveConfig").PerformClick();
+                Assert.Contains("e6rw: HW=50, SW=1, BA=200", File.ReadAllText(file));
                 Ui.Stop(f);
             }
         }
