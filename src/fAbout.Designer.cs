@@ -27,7 +27,6 @@ namespace ModularSystem
             this.lName.Name = "lName";
             this.lName.Size = new System.Drawing.Size(296, 24);
             this.lName.TabIndex = 0;
-            this.lName.Text = "Modular System 2020";
             // 
             // lVersion
             // 

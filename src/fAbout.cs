@@ -8,6 +8,7 @@ namespace ModularSystem
         public fAbout()
         {
             InitializeComponent();
+            lName.Text = Assembly.GetExecutingAssembly().GetName().Name;
             lVersion.Text = "Version " + Assembly.GetExecutingAssembly().GetName().Version.ToString(3);
         }
     }

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -176,6 +178,25 @@ namespace ModularSystem.Tests
                 Assert.Equal("1: 999", Ui.Get<TabControl>(g, "tcModules").TabPages[0].Text);
                 Assert.Equal(typeof(fModTemplate), Ui.Page(g, 0).GetType());
                 Ui.Stop(g);
+            }
+        }
+
+        static IEnumerable<Control> All(Control p)
+        {
+            return p.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
+
+        [Fact]
+        public void EveryPage_ShowsEachOfItsControlsInsideTheTab()
+        {
+            TabControl tc = Ui.Get<TabControl>(f, "tcModules");
+            for (int i = 0; i < tc.TabPages.Count; i++)
+            {
+                fModTemplate p = Ui.Page(f, i);
+                Rectangle tab = tc.TabPages[i].RectangleToScreen(tc.TabPages[i].ClientRectangle);
+                tab.Intersect(p.RectangleToScreen(p.ClientRectangle));
+                foreach (Control c in All(p).Where(c => c.Visible && !(c is Panel)))
+                    Assert.True(tab.Contains(c.Parent.RectangleToScreen(c.Bounds)), tc.TabPages[i].Text + ": " + c.Name);
             }
         }
 

@@ -48,7 +48,7 @@ namespace ModularSystem.Tests
             bool help = false, about = false;
             Ui.OnDialog<fHelp>(d => { help = true; Ui.Get<Button>(d, "btClose").PerformClick(); });
             Ui.Get<ToolStripMenuItem>(f, "mnHelp").PerformClick();
-            Ui.OnDialog<fAbout>(d => { about = Ui.Get<Label>(d, "lVersion").Text == "Version 1.0.0"; Ui.Get<Button>(d, "btOk").PerformClick(); });
+            Ui.OnDialog<fAbout>(d => { about = Ui.Get<Label>(d, "lName").Text == "ModularSystem" && Ui.Get<Label>(d, "lVersion").Text == "Version 1.0.0"; Ui.Get<Button>(d, "btOk").PerformClick(); });
             Ui.Get<ToolStripMenuItem>(f, "mnAbout2").PerformClick();
             Assert.True(help && about);
             Assert.Single(Application.OpenForms);
