@@ -8,8 +8,9 @@ namespace ModularSystem
         public fAbout()
         {
             InitializeComponent();
-            lName.Text = Assembly.GetExecutingAssembly().GetName().Name;
-            lVersion.Text = "Version " + Assembly.GetExecutingAssembly().GetName().Version.ToString(3);
+            AssemblyName n = Assembly.GetExecutingAssembly().GetName();
+            lName.Text = n.Name;
+            lVersion.Text = "Version " + n.Version.ToString(3);
         }
     }
 }

@@ -181,11 +181,6 @@ namespace ModularSystem.Tests
             }
         }
 
-        static IEnumerable<Control> All(Control p)
-        {
-            return p.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
-        }
-
         [Fact]
         public void EveryPage_ShowsEachOfItsControlsInsideTheTab()
         {
@@ -195,7 +190,7 @@ namespace ModularSystem.Tests
                 fModTemplate p = Ui.Page(f, i);
                 Rectangle tab = tc.TabPages[i].RectangleToScreen(tc.TabPages[i].ClientRectangle);
                 tab.Intersect(p.RectangleToScreen(p.ClientRectangle));
-                foreach (Control c in All(p).Where(c => c.Visible && !(c is Panel)))
+                foreach (Control c in ((IEnumerable<Control>)Ui.Call(f, "GetSelfAndChildrenRecursive", p)).Where(c => c.Visible && !(c is Panel)))
                     Assert.True(tab.Contains(c.Parent.RectangleToScreen(c.Bounds)), tc.TabPages[i].Text + ": " + c.Name);
             }
         }

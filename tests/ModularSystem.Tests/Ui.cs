@@ -155,11 +155,12 @@ namespace ModularSystem.Tests
         }
 
         /// <summary>
-        /// Starts the program on the stand-in over TCP and clicks Connect.
+        /// Starts the program on the stand-in over TCP, at the window's opening size (no size kept
+        /// by an earlier test), and clicks Connect.
         /// </summary>
         public static MainF Connect(Device d)
         {
-            MainF f = Start(c => Tcp(c, d));
+            MainF f = Start(c => { Tcp(c, d); c.wSize = System.Drawing.Size.Empty; });
             return Connect(f);
         }
 
