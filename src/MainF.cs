@@ -331,11 +331,13 @@ namespace ModularSystem
         /// </summary>
         private float GetFontScaling()
         {
-            Graphics g = CreateGraphics();
-            if (g.DpiX == 96) return 1;
-            else if (g.DpiX == 120) return 1.35f;
-            else if (g.DpiX == 144) return 1.7f;
-            else return 1;
+            using (Graphics g = CreateGraphics())
+            {
+                if (g.DpiX == 96) return 1;
+                else if (g.DpiX == 120) return 1.35f;
+                else if (g.DpiX == 144) return 1.7f;
+                else return 1;
+            }
         }
 
         private void ReLoadModules()
@@ -890,11 +892,11 @@ namespace ModularSystem
                         continue;
                     if (MainVar.ModList.GetByIndex(n) is fE3PWR)
                         continue;
-                    // Register 33 is written per extension, with the module index passed as the
-                    // address argument: n + 1 for the n-th sorted entry. F32LED, F16SW and E3PWR
-                    // modules are skipped. The value is 1 when the config button is in the "L"
-                    // state and 0 otherwise.
-                    MainVar.mb.WriteSingleRegister(6, MainVar.SlaveId, regMFtime, btLockConfig.Tag.ToString() == "L" ? (ushort)1 : (ushort)0, n + 1);
+                    // Register 33 is written per extension, with the module number (the list key,
+                    // which a skipped slot leaves out) passed as the address argument. F32LED,
+                    // F16SW and E3PWR modules are skipped. The value is 1 when the config button
+                    // is in the "L" state and 0 otherwise.
+                    MainVar.mb.WriteSingleRegister(6, MainVar.SlaveId, regMFtime, btLockConfig.Tag.ToString() == "L" ? (ushort)1 : (ushort)0, (byte)MainVar.ModList.GetKey(n));
                 }
             }
             catch
@@ -1667,8 +1669,9 @@ namespace ModularSystem
                     outStream.Close();
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(this, ex.Message, "Save configuration", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -1747,6 +1750,8 @@ namespace ModularSystem
             {
                 for (int i = 1; i <= MainVar.ModList.Count; i++)
                 {
+                    // The module number is the list key, which a skipped slot leaves out.
+                    int m = (byte)MainVar.ModList.GetKey(i - 1);
                     if (MainVar.ModList.GetByIndex(i - 1) is fE3PWR)
                         continue;
 
@@ -1763,7 +1768,7 @@ namespace ModularSystem
                             val |= 0x2000;
                             // The holding register address is regTimeout + module number * 100 +
                             // channel. Example: module 2, channel 5 gives 30 + 200 + 5 = 235.
-                            MainVar.AddRegisterToWrite(Registers.WriteHolding, (ushort)(regTimeout + (i * 100) + x), val);
+                            MainVar.AddRegisterToWrite(Registers.WriteHolding, (ushort)(regTimeout + (m * 100) + x), val);
                         }
                     }
                     else if (MainVar.ModList.GetByIndex(i - 1) is fF16SW)
@@ -1775,16 +1780,16 @@ namespace ModularSystem
                             val |= 0x2000;
                             // F16SW mapping registers start 6 above the F32LED layout. Example:
                             // module 3, switch 0 gives 30 + 300 + 0 + 6 = 336.
-                            MainVar.AddRegisterToWrite(Registers.WriteHolding, (ushort)(regTimeout + (i * 100) + x + 6), val);
+                            MainVar.AddRegisterToWrite(Registers.WriteHolding, (ushort)(regTimeout + (m * 100) + x + 6), val);
                         }
                     }
                     else
                     {
                         // Every other module type gets three registers at offsets 0, 1 and 2: 0,
                         // 0xFFFF and 0.
-                        MainVar.AddRegisterToWrite(Registers.WriteHolding, (ushort)(regTimeout + (i * 100) + 0), 0);
-                        MainVar.AddRegisterToWrite(Registers.WriteHolding, (ushort)(regTimeout + (i * 100) + 1), 0xFFFF);
-                        MainVar.AddRegisterToWrite(Registers.WriteHolding, (ushort)(regTimeout + (i * 100) + 2), 0);
+                        MainVar.AddRegisterToWrite(Registers.WriteHolding, (ushort)(regTimeout + (m * 100) + 0), 0);
+                        MainVar.AddRegisterToWrite(Registers.WriteHolding, (ushort)(regTimeout + (m * 100) + 1), 0xFFFF);
+                        MainVar.AddRegisterToWrite(Registers.WriteHolding, (ushort)(regTimeout + (m * 100) + 2), 0);
                     }
                 }
 
@@ -2067,9 +2072,10 @@ namespace ModularSystem
                     rereadTimer_Tick(null, null);
                     rereadTimer_Tick(null, null);
                     tcModules.Enabled = false;
-                    // Selecting tabs 1 up to ExtCount - 1 triggers each module's first read
-                    // through tcModules_Selected. Tab 0 is already selected after the reload.
-                    for (int i = 1; i < ExtCount; i++)
+                    // Selecting tabs 1 up to the last triggers each module's first read through
+                    // tcModules_Selected. Tab 0 is already selected after the reload. A skipped
+                    // slot has no tab, so there may be fewer tabs than ExtCount.
+                    for (int i = 1; i < tcModules.TabPages.Count; i++)
                     {
                         tcModules.SelectTab(i);
                     }
@@ -2112,6 +2118,8 @@ namespace ModularSystem
 
                         //Проверяем совпадает ли по типу на HW с конфигурацией
                         fModTemplate mod = (fModTemplate)MainVar.ModList[moduleNum];
+                        // A skipped slot has no module, and nothing to check.
+                        if (mod == null) continue;
                         // Modules with a slave ID are read by module number, the others by their
                         // base address.
                         data = MainVar.mb.ReadRegisters(4, MainVar.SlaveId, regHW, 1, mod.modSa > 0 ? moduleNum : mod.modBa, null);
@@ -2156,7 +2164,7 @@ namespace ModularSystem
                     {
                         for (byte moduleNum = 1; moduleNum <= ExtCount; moduleNum++)
                         {
-                            if (moduleNum != ((fModTemplate)MainVar.ModList[moduleNum]).modBa)
+                            if (MainVar.ModList[moduleNum] != null && moduleNum != ((fModTemplate)MainVar.ModList[moduleNum]).modBa)
                                 return false;
                         }
                     }
@@ -2167,7 +2175,7 @@ namespace ModularSystem
                         {
                             for (byte moduleNum = 1; moduleNum <= ExtCount; moduleNum++)
                             {
-                                if ((modbus.Arr2Short(data, (moduleNum - 1) * 2) / 100) != ((fModTemplate)MainVar.ModList[moduleNum]).modBa)
+                                if (MainVar.ModList[moduleNum] != null && (modbus.Arr2Short(data, (moduleNum - 1) * 2) / 100) != ((fModTemplate)MainVar.ModList[moduleNum]).modBa)
                                     return false;
                             }
                         }
@@ -2215,7 +2223,7 @@ namespace ModularSystem
 
                 Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
                 tcModules.Enabled = false;
-                for (int i = 0; i < ExtCount; i++)
+                for (int i = 0; i < tcModules.TabPages.Count; i++)
                 {
                     if (tcModules.TabPages[i].Controls.Count > 0)
                     {

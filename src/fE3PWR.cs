@@ -258,12 +258,18 @@ namespace ModularSystem
                         if (i>10)
                         {
                             m = 8;
+                            // An energy slot goes back to its three holding registers at
+                            // StartHRREg + 3*(i-11), as the 48-bit count in 1/1,000,000 kW*h
+                            // that RefreshInputData reads, high word first.
+                            ulong e48 = (ulong)Math.Round(val * 1000000d);
+                            for (int k = 0; k < 3; k++)
+                                MainVar.WriteRegisterLine(outStream, 'H', StartHRREg + 3 * (i - 11) + k + (100 * ba), (ushort)(e48 >> (32 - 16 * k)), "{0} int48 word {1} ({2})", val2.Text.Substring(0, m), k + 1, val2.Text);
+                            continue;
                         }
 
-                        // Each slot writes two consecutive input registers at StartA + 2*(i-1) +
-                        // 100*base address. The energy slots also go to input addresses here, not
-                        // to StartHRREg. The low word s2 is written first, then s1 in the next
-                        // register.
+                        // Each meter slot writes two consecutive input registers at StartA +
+                        // 2*(i-1) + 100*base address. The low word s2 is written first, then s1
+                        // in the next register.
                         MainVar.WriteRegisterLine(outStream, 'I', StartA + n + (100 * ba), s2, "{0}", val2.Text.Substring(0,m)+ " float low (" + val2.Text + ")");
                         MainVar.WriteRegisterLine(outStream, 'I', StartA + n + 1 + (100 * ba), s1, "{0}", val2.Text.Substring(0,m) + " float high");
                     }

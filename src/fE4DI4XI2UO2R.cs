@@ -510,7 +510,7 @@ namespace ModularSystem {
 		}
 
 		private void grManual2_CellClick(object sender, DataGridViewCellEventArgs e) {
-			if (e.RowIndex >= 0 && e.RowIndex <= 3 && e.ColumnIndex >= 0 && e.ColumnIndex <= grManual.ColumnCount - 1 && MainVar.isConfEnabled) {
+			if (e.RowIndex >= 0 && e.RowIndex <= 3 && e.ColumnIndex >= 0 && e.ColumnIndex <= grManual.ColumnCount - 1) {
 				// Row 3 holds the default relay states and is gated by the default permission
 				// rather than the configuration permission.
 				if (e.RowIndex == 3) { if (!MainVar.isDefEnabled) return; } else { if (!MainVar.isConfEnabled) return; }
@@ -577,7 +577,7 @@ namespace ModularSystem {
 				MainVar.WriteRegisterLine(outStream, 'H', 32 + 100 * bbb, val, "digin leds inversion  (used bit 0..3) and relay leds inversion (used bits 4..5)");
 				// Register 70 holds the default relay states, and registers 71 and 72 hold the
 				// default voltages in mV.
-				MainVar.WriteRegisterLine(outStream, 'H', 70 + 100 * bbb, MainVar.GetBitRow(grManual2, 3), "default relay out {0}", MainVar.Coils(71, 2, bbb));
+				MainVar.WriteRegisterLine(outStream, 'H', 70 + 100 * bbb, MainVar.GetBitRow(grManual2, 3), "default relay out {0}", MainVar.Coils(70, 2, bbb));
 				MainVar.WriteRegisterLine(outStream, 'H', 71 + 100 * bbb, regDef[0], "default 0-10V voltage out 1 [mV]");
 				MainVar.WriteRegisterLine(outStream, 'H', 72 + 100 * bbb, regDef[1], "default 0-10V voltage out 2 [mV]");
 				//

@@ -89,7 +89,7 @@ namespace ModularSystem
                 }
                 // Чтение состояния реле
                 if (manualclick) manualclick = false;
-                else if (gr8.Rows.Count >= 3)
+                else if (gr8.Rows.Count > 3)
                 {
                     ushort valLedNew = MainVar.GetBitRow(gr8, 3);
                     // A mismatch between the written output row (row 3) and the register read back

@@ -523,12 +523,13 @@ namespace ModularSystem
                 if (CheckResponse(resp, len))
                 {
                     //Configure MODBUS Data::
-                    for (int i = 0; i < (resp.Length - 5) / 2; i++)
+                    for (int i = 0; i < (len - dx - (OverTcp ? 0 : 2)) / 2; i++)
                     {
-                        // This reads from offset 3, the RTU data start, regardless of transport.
-                        values[i] = resp[2 * i + 3];
+                        // The data starts at dx: 3 for RTU, 9 behind the MBAP header for TCP. The
+                        // count comes from the bytes received, less the RTU CRC.
+                        values[i] = resp[2 * i + dx];
                         values[i] <<= 8;
-                        values[i] += resp[2 * i + 4];
+                        values[i] += resp[2 * i + dx + 1];
                     }
                     modbusStatus = "Read successful";
                     return true;
@@ -1086,6 +1087,8 @@ namespace ModularSystem
                         // Read the MBAP header first. Byte 5, the low byte of the length, then
                         // sets how many more bytes to read.
                         bytes += Read(resp_full, 0, 6); // TransactionId, ProtocolId, Length
+                        // A peer that closed the connection gives 0 bytes: no answer.
+                        if (bytes == 0) break;
                         // The shorter inter-byte timeout applies only to the rest of a frame that
                         // has already started.
                         tcp.ReceiveTimeout = Config.Instance.IPBytesTimeout;

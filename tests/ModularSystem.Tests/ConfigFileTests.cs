@@ -99,6 +99,7 @@ namespace ModularSystem.Tests
             Assert.Equal("0.1", Ui.C<DataGridView>(Ui.Page(f, 4), "grMap1").Rows[3].Cells[0].Value);
             Assert.Equal("NTC 10K", Ui.C<ComboBox>(Ui.Page(f, 7), "cb1").Text);
             Assert.Equal("U1 = 230 V", Ui.C<Label>(Ui.Page(f, 8), "r1").Text);
+            Assert.Equal("pEnergy1 = 0.0015 kW*h", Ui.C<Label>(Ui.Page(f, 8), "r11").Text);
             Assert.Equal("01100000", Ui.Row(Ui.Page(f, 9), "grManual", 1));
 
             File.WriteAllText(file, File.ReadAllText(file).Replace("e6rw: HW=50,", "e6rw: HW=x,"));
@@ -213,6 +214,19 @@ namespace ModularSystem.Tests
                 Assert.Equal("XI1 = 2.5 V", Ui.C<Label>(Ui.Page(f, 0), "r1").Text);
                 Ui.Stop(f);
             }
+            using (Device d = new Device(Device.Sample.Replace("IR100 = 30", "IR100 = 0")))
+            {
+                MainF f = Offline(d);
+                Ui.OnMessageBox("Yes");
+                Ui.Get<Button>(f, "btLoadHWOffline").PerformClick();
+                Assert.Equal(ConnectTests.SampleTabs.Skip(1).ToArray(), Ui.Tabs(f));
+                // Written back, the skipped slot is passed over.
+                d.Set("HR230", 7);
+                Ui.OnDialog<LoadToHWDialog>(x => Ui.Get<Button>(x, "btOk").PerformClick());
+                Ui.Get<Button>(f, "btWriteHWOffline").PerformClick();
+                Assert.Equal(1, d.Read(3, 230));
+                Ui.Stop(f);
+            }
         }
 
         [Fact]
@@ -228,6 +242,13 @@ namespace ModularSystem.Tests
             string text = File.ReadAllText(file);
             Assert.StartsWith("b02 system, 1 extensions", text);
             Assert.Contains("e8ocpwm: HW=60, SW=1, BA=100", text);
+
+            // A file that cannot be made is reported, not taken for saved.
+            string shown = null;
+            Ui.OnFileDialog("/proc/mb_config.txt");
+            Ui.OnDialog<Form>(m => { shown = m.Text; m.Controls.OfType<Button>().First().PerformClick(); }, "MessageBoxForm");
+            Ui.Get<ToolStripMenuItem>(f, "mnSaveOfflineConfig").PerformClick();
+            Assert.Equal("Save configuration", shown);
             Ui.Stop(f);
         }
     }

@@ -1,5 +1,8 @@
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
 
@@ -184,8 +187,52 @@ namespace ModularSystem.Tests
                 Ui.OnFileDialog(file);
                 Ui.Get<Button>(f, "btSaveConfig").PerformClick();
                 Assert.Contains("e6rw: HW=50, SW=1, BA=200", File.ReadAllText(file));
+                Ui.Get<Button>(f, "btSetAllGreen").PerformClick();
+                Assert.Equal(0xFFFF, d.Read(3, 1131));
+                Assert.Equal(0, d.Read(3, 931));
+                // Defaults enabled while the configuration is locked: HR33 of each extension is 1.
+                Click(Ui.Get<Button>(f, "btLockConfig"));
+                Click(Ui.Get<Button>(f, "btLockDef"));
+                Click(Ui.Get<Button>(f, "btLockDef"));
+                Assert.Equal(1, d.Read(3, 1133));
                 Ui.Stop(f);
             }
+        }
+
+        [Fact]
+        public void ModbusTcp_SendFc3ReadsTheRegisters_AndAPeerThatClosesGivesNoAnswer()
+        {
+            using (Device d = new Device(Device.Sample))
+            {
+                modbus mb = new modbus { OverTcp = true };
+                Assert.True(mb.OpenTcp("127.0.0.1", d.Port));
+                short[] values = new short[4];
+                Assert.True(mb.SendFc3(1, 30, 4, ref values), mb.modbusStatus);
+                Assert.Equal(new short[] { 25, 0, 0, 5 }, values);
+                mb.Close();
+            }
+
+            // The peer sends a late reply to another transaction and closes the connection.
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            Task.Run(() =>
+            {
+                using (TcpClient c = l.AcceptTcpClient())
+                {
+                    byte[] q = new byte[12];
+                    c.GetStream().Read(q, 0, 12);
+                    c.GetStream().Write(new byte[] { q[0], (byte)(q[1] + 1), 0, 0, 0, 3, 1, 4, 0 }, 0, 9);
+                }
+            });
+            modbus closing = new modbus { OverTcp = true };
+            Assert.True(closing.OpenTcp("127.0.0.1", ((IPEndPoint)l.LocalEndpoint).Port));
+            MainVar.ReadOffline = false;
+            Task<byte[]> read = Task.Run(() => closing.ReadRegisters(4, 1, 0, 4, 0, null));
+            Assert.True(read.Wait(10000));
+            Assert.Empty(read.Result);
+            Assert.Equal("No answer", closing.modbusStatus);
+            closing.Close();
+            l.Stop();
         }
     }
 }

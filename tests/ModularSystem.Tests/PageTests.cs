@@ -111,6 +111,10 @@ namespace ModularSystem.Tests
             Written(402, 3000);
             Ui.C<ComboBox>(p, "cb1").SelectedIndex = 2;
             Written(436, 3);
+            // The default relay row needs only the default permission.
+            Lock("btLockConfig");
+            ClickCell(p, "grManual2", 3, 0);
+            Written(470, 3);
         }
 
         [Fact]
