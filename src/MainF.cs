@@ -1904,15 +1904,15 @@ namespace ModularSystem
         /// Проверяем все отображаемые каналы каналов на совпадение извне подключаемых Ext_Ch_TYPE
         /// Если нашлось совпадение, то отмечаем их признаком Err и обновляем цвета поиском
         /// </summary>
-        public void CheckSomeExtCh()
+        public void CheckAllExtCh()
         {
-            // lockExt serialises callers, because SomeList is shared and is cleared and rebuilt on
+            // lockExt serialises callers, because ExtChList is shared and is cleared and rebuilt on
             // each call.
             lock (lockExt)
             {
                 //1. Собираем все отображаемые каналы
                 
-                MainVar.SomeList.Clear();
+                MainVar.ExtChList.Clear();
                 fModTemplate mod;
                 ArrayList a;
                 foreach (DictionaryEntry dm in MainVar.ModList)
@@ -1923,20 +1923,20 @@ namespace ModularSystem
                     {
                         foreach (sExtCh i in a)
                         {
-                            MainVar.SomeList.Add(i);
+                            MainVar.ExtChList.Add(i);
                         }
                     }
                 }
                 //2. Без разницы, каналы на одном или на разных модулях проверяем попарно
-                for (int n = 0; n < MainVar.SomeList.Count; n++)
+                for (int n = 0; n < MainVar.ExtChList.Count; n++)
                 {
-                    sExtCh tr = (sExtCh)MainVar.SomeList[n];
+                    sExtCh tr = (sExtCh)MainVar.ExtChList[n];
                     if (tr.ext.Trim().Length == 0)
                         continue;
 
-                    for (int m = n + 1; m < MainVar.SomeList.Count; m++)
+                    for (int m = n + 1; m < MainVar.ExtChList.Count; m++)
                     {
-                        sExtCh tt = (sExtCh)MainVar.SomeList[m];
+                        sExtCh tt = (sExtCh)MainVar.ExtChList[m];
                         if (tr.ext == tt.ext && tr.ch == tt.ch)
                         {
                             // Pairs are not flagged when one is type 1 and the other type 2, or
@@ -1949,9 +1949,9 @@ namespace ModularSystem
                             tr.err = true;
                             // sExtCh is written back by index because it is stored by value, so
                             // changing the local copy alone would not update the list.
-                            MainVar.SomeList[n] = tr;
+                            MainVar.ExtChList[n] = tr;
                             tt.err = true;
-                            MainVar.SomeList[m] = tt;
+                            MainVar.ExtChList[m] = tt;
                         }
                     }
                 }
@@ -1959,7 +1959,7 @@ namespace ModularSystem
                 //3. Повторно проверяем доступность всех каналов
                 foreach (DictionaryEntry dm in MainVar.ModList)
                 {
-                    ((fModTemplate)dm.Value).SomeCheck();
+                    ((fModTemplate)dm.Value).CheckExtCh();
                     ((fModTemplate)dm.Value).Refresh();
                 }
             }

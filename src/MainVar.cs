@@ -30,7 +30,7 @@ namespace ModularSystem
         public static bool isConfEnabled = false;
         public static bool isDefEnabled = false;
 
-        public static System.Collections.ArrayList SomeList = new System.Collections.ArrayList();
+        public static System.Collections.ArrayList ExtChList = new System.Collections.ArrayList();
 
         public static readonly modbus mb = new modbus();
 

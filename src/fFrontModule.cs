@@ -78,7 +78,7 @@ namespace ModularSystem
             }
             extList = list;
             ShowMaps();
-            MainVar.mainF.CheckSomeExtCh();
+            MainVar.mainF.CheckAllExtCh();
         }
 
         public override ArrayList GetAllExtCh()
@@ -87,10 +87,10 @@ namespace ModularSystem
         }
 
         /// <summary>
-        /// Marks every mapped channel taken twice (err, set by MainF.CheckSomeExtCh) or whose
+        /// Marks every mapped channel taken twice (err, set by MainF.CheckAllExtCh) or whose
         /// target module or channel is absent.
         /// </summary>
-        public override void SomeCheck()
+        public override void CheckExtCh()
         {
             foreach (sExtCh c in extList)
             {
@@ -98,7 +98,7 @@ namespace ModularSystem
                 if (c.ext != "")
                 {
                     bad = !Present(byte.Parse(c.ext), int.Parse(c.ch));
-                    foreach (sExtCh s in MainVar.SomeList)
+                    foreach (sExtCh s in MainVar.ExtChList)
                         if (s.err && s.modnum == c.modnum && s.swpot == c.swpot && s.num == c.num)
                             bad = true;
                 }

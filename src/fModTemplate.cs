@@ -103,7 +103,7 @@ namespace ModularSystem
             return null;
         }
 
-        public virtual void SomeCheck()
+        public virtual void CheckExtCh()
         {
         }
 
