@@ -1532,9 +1532,9 @@ namespace ModularSystem
         }
         
         /// <summary>
-        /// The header line holds three '='-separated values in fixed order before an optional
-        /// fourth. A "SlaveAdr=" prefix switches on multi-slave mode and is skipped when locating
-        /// the first '='.
+        /// The header line "name: HW=hw, SW=sw" may end in ", BA=base address * 100". A
+        /// "SlaveAdr=" prefix switches on multi-slave mode and is skipped when locating the first
+        /// '='.
         /// </summary>
         private fModTemplate LoadModuleConfig(StreamReader inStream, string line, int i)
         {
@@ -1556,27 +1556,27 @@ namespace ModularSystem
 
 
             pe = line.IndexOf(',');
-            ushort hw = 0;
+            ushort baddr = 0;
+            ushort hw;
             ushort sw;
-            ushort baddr;
-            sw = ushort.Parse(line.Substring(p + 1, pe - p - 1));
+            hw = ushort.Parse(line.Substring(p + 1, pe - p - 1));
             p = line.IndexOf('=', pe);
             pe = line.IndexOf(',', p);
-            // Without a fourth field, i is used for the last value. With one, the fourth value is
-            // divided by 100. Example: 300 gives 3.
+            // Without a BA field, i is used for the base address. With one, its value is divided
+            // by 100. Example: 300 gives 3.
             if (pe < 0)
             {
-                baddr = ushort.Parse(line.Substring(p + 1).Trim());
-                hw = (ushort)i;
+                sw = ushort.Parse(line.Substring(p + 1).Trim());
+                baddr = (ushort)i;
             }
             else
             {
-                baddr = ushort.Parse(line.Substring(p + 1, pe - p - 1));
+                sw = ushort.Parse(line.Substring(p + 1, pe - p - 1));
                 p = line.LastIndexOf('=');
-                hw = (ushort)(ushort.Parse(line.Substring(p + 1).Trim()) / 100);
+                baddr = (ushort)(ushort.Parse(line.Substring(p + 1).Trim()) / 100);
             }
             fModTemplate f = new fNoModule(i, 0, 0, 0);
-            f = CreateModuleByHW(f, i, sw, baddr, hw);
+            f = CreateModuleByHW(f, i, hw, sw, baddr);
             // The module reads its own section from the same stream, so it must stop at its
             // section end for the next header to be found.
             f.LoadConfig(inStream);
@@ -2278,18 +2278,18 @@ namespace ModularSystem
 
         private void btLoadOfflineConfig_Click(object sender, EventArgs e)
         {
-            OpenFileDialog saveFileDialog1 = new OpenFileDialog();
-            saveFileDialog1.Filter = "Config files (*.txt)|*.txt|All files (*.*)|*.*";
+            OpenFileDialog openFileDialog1 = new OpenFileDialog();
+            openFileDialog1.Filter = "Config files (*.txt)|*.txt|All files (*.*)|*.*";
             if (Config.Instance.SaveConfDir == "")
-                saveFileDialog1.InitialDirectory = System.IO.Path.GetDirectoryName(Application.ExecutablePath);
+                openFileDialog1.InitialDirectory = System.IO.Path.GetDirectoryName(Application.ExecutablePath);
             else
-                saveFileDialog1.InitialDirectory = Config.Instance.SaveConfDir;
-            saveFileDialog1.FileName = "mb_config.txt";
+                openFileDialog1.InitialDirectory = Config.Instance.SaveConfDir;
+            openFileDialog1.FileName = "mb_config.txt";
 
-            if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+            if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                Config.Instance.SaveConfDir = System.IO.Path.GetDirectoryName(saveFileDialog1.FileName);
-                LoadConfig(saveFileDialog1.FileName);
+                Config.Instance.SaveConfDir = System.IO.Path.GetDirectoryName(openFileDialog1.FileName);
+                LoadConfig(openFileDialog1.FileName);
             }
         }
 

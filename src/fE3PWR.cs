@@ -242,7 +242,7 @@ namespace ModularSystem
                 int m = 2;
                 for (int i = 1; i <= 18; i++)
                 {
-                    var val2 = pan.Controls["r" + i.ToString()] as Label;
+                    var lab = pan.Controls["r" + i.ToString()] as Label;
                     if (_regs[i - 1] is float)
                     {
                         
@@ -263,15 +263,15 @@ namespace ModularSystem
                             // that RefreshInputData reads, high word first.
                             ulong e48 = (ulong)Math.Round(val * 1000000d);
                             for (int k = 0; k < 3; k++)
-                                MainVar.WriteRegisterLine(outStream, 'H', StartHRREg + 3 * (i - 11) + k + (100 * ba), (ushort)(e48 >> (32 - 16 * k)), "{0} int48 word {1} ({2})", val2.Text.Substring(0, m), k + 1, val2.Text);
+                                MainVar.WriteRegisterLine(outStream, 'H', StartHRREg + 3 * (i - 11) + k + (100 * ba), (ushort)(e48 >> (32 - 16 * k)), "{0} int48 word {1} ({2})", lab.Text.Substring(0, m), k + 1, lab.Text);
                             continue;
                         }
 
                         // Each meter slot writes two consecutive input registers at StartA +
                         // 2*(i-1) + 100*base address. The low word s2 is written first, then s1
                         // in the next register.
-                        MainVar.WriteRegisterLine(outStream, 'I', StartA + n + (100 * ba), s2, "{0}", val2.Text.Substring(0,m)+ " float low (" + val2.Text + ")");
-                        MainVar.WriteRegisterLine(outStream, 'I', StartA + n + 1 + (100 * ba), s1, "{0}", val2.Text.Substring(0,m) + " float high");
+                        MainVar.WriteRegisterLine(outStream, 'I', StartA + n + (100 * ba), s2, "{0}", lab.Text.Substring(0,m)+ " float low (" + lab.Text + ")");
+                        MainVar.WriteRegisterLine(outStream, 'I', StartA + n + 1 + (100 * ba), s1, "{0}", lab.Text.Substring(0,m) + " float high");
                     }
                     n = n + 2;
                 }

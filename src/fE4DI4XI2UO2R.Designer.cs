@@ -197,7 +197,7 @@ namespace ModularSystem {
 			this.grDi.Size = new System.Drawing.Size(90, 84);
 			this.grDi.StandardTab = true;
 			this.grDi.TabIndex = 0;
-			this.grDi.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.gr16_DataError);
+			this.grDi.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.grDi_DataError);
 			// 
 			// d1
 			// 

@@ -23,7 +23,7 @@ namespace ModularSystem {
 		const double d1000 = 1000.0;
 		ushort[] regDef = new ushort[2];
 
-		ushort oldDi = 0xFFFF, valManual = 0xFFFF, valManual2 = 0xFFFF, valRelay = 0, oldToolge = 0;
+		ushort oldDi = 0xFFFF, valManual = 0xFFFF, valManual2 = 0xFFFF, valRelay = 0, oldToggle = 0;
 		ushort[] reg = new ushort[regCount];
 		ushort startA1 = 4, toggle = 0, valRed = 0, valGreen = 0, valILed = 0, valRed2 = 0, valGreen2 = 0, valILed2 = 0, dOutR = 0;
 		ushort valManual_on, valManual_on2;
@@ -172,7 +172,7 @@ namespace ModularSystem {
 					toggle = modbus.Arr2Short(arr1, 2);
 				}
 				//add di and toggle to grid
-				if (di != oldDi || toggle != oldToolge || first) {
+				if (di != oldDi || toggle != oldToggle || first) {
 					MainVar.AddBitRow(grDi, toggle, 0);
 					MainVar.AddBitRow(grDi, di, 1);
 					//
@@ -185,7 +185,7 @@ namespace ModularSystem {
 					}
 					else MainVar.ResetLeDs(grDi, grManual, regCount / 2, di, 0);
 					first = false;
-					oldDi = di; oldToolge = toggle;
+					oldDi = di; oldToggle = toggle;
 				}
 				// read manual
 				arr1 = MainVar.mb.ReadRegisters(4, MainVar.SlaveId, regMan, 4, ModulBaseAddr, OfflineRegisters);
@@ -350,7 +350,7 @@ namespace ModularSystem {
 			e.CellStyle.SelectionBackColor = e.CellStyle.BackColor;
 		}
 
-		private void gr16_DataError(object sender, DataGridViewDataErrorEventArgs e) {
+		private void grDi_DataError(object sender, DataGridViewDataErrorEventArgs e) {
 			e.Cancel = false;
 		}
 
@@ -562,44 +562,44 @@ namespace ModularSystem {
 				outStream.WriteLine("");
 				outStream.WriteLine("{0}e4di4xi2uo2r: HW={1}, SW={2}, BA={3}", MainVar.GetModSlave(ModulNum), modHw, modSw, modbus.MultiSlaveMode ? 0 : ModulBaseAddr * 100);
 				//
-				byte bbb = modbus.MultiSlaveMode ? (byte)0 : (byte)ModulBaseAddr;
-				MainVar.WriteRegisterLine(outStream, 'H', 100 * bbb, dOutR, "relay out {0}", MainVar.Coils(0, 2, bbb));
+				byte ba = modbus.MultiSlaveMode ? (byte)0 : (byte)ModulBaseAddr;
+				MainVar.WriteRegisterLine(outStream, 'H', 100 * ba, dOutR, "relay out {0}", MainVar.Coils(0, 2, ba));
 				for (int q = 1; q <= 2; q++)
-					MainVar.WriteRegisterLine(outStream, 'H', q + 100 * bbb, regOut[q - 1], "0-10V voltage out {0} [mV]", q);
+					MainVar.WriteRegisterLine(outStream, 'H', q + 100 * ba, regOut[q - 1], "0-10V voltage out {0} [mV]", q);
 				ushort val = MainVar.GetBitRow(grManual, 0), val2 = MainVar.GetBitRow(grManual2, 0);
 				val = (ushort)((val2 << 4) + val);
-				MainVar.WriteRegisterLine(outStream, 'H', 30 + 100 * bbb, val, "digin red leds (used bit 0..3) and relay red leds (used bits 4..5)");
+				MainVar.WriteRegisterLine(outStream, 'H', 30 + 100 * ba, val, "digin red leds (used bit 0..3) and relay red leds (used bits 4..5)");
 				val = MainVar.GetBitRow(grManual, 1); val2 = MainVar.GetBitRow(grManual2, 1);
 				val = (ushort)((val2 << 4) + val);
-				MainVar.WriteRegisterLine(outStream, 'H', 31 + 100 * bbb, val, "digin green leds  (used bit 0..3) and relay green leds (used bits 4..5)");
+				MainVar.WriteRegisterLine(outStream, 'H', 31 + 100 * ba, val, "digin green leds  (used bit 0..3) and relay green leds (used bits 4..5)");
 				val = MainVar.GetBitRow(grManual, 2); val2 = MainVar.GetBitRow(grManual2, 2);
 				val = (ushort)((val2 << 4) + val);
-				MainVar.WriteRegisterLine(outStream, 'H', 32 + 100 * bbb, val, "digin leds inversion  (used bit 0..3) and relay leds inversion (used bits 4..5)");
+				MainVar.WriteRegisterLine(outStream, 'H', 32 + 100 * ba, val, "digin leds inversion  (used bit 0..3) and relay leds inversion (used bits 4..5)");
 				// Register 70 holds the default relay states, and registers 71 and 72 hold the
 				// default voltages in mV.
-				MainVar.WriteRegisterLine(outStream, 'H', 70 + 100 * bbb, MainVar.GetBitRow(grManual2, 3), "default relay out {0}", MainVar.Coils(70, 2, bbb));
-				MainVar.WriteRegisterLine(outStream, 'H', 71 + 100 * bbb, regDef[0], "default 0-10V voltage out 1 [mV]");
-				MainVar.WriteRegisterLine(outStream, 'H', 72 + 100 * bbb, regDef[1], "default 0-10V voltage out 2 [mV]");
+				MainVar.WriteRegisterLine(outStream, 'H', 70 + 100 * ba, MainVar.GetBitRow(grManual2, 3), "default relay out {0}", MainVar.Coils(70, 2, ba));
+				MainVar.WriteRegisterLine(outStream, 'H', 71 + 100 * ba, regDef[0], "default 0-10V voltage out 1 [mV]");
+				MainVar.WriteRegisterLine(outStream, 'H', 72 + 100 * ba, regDef[1], "default 0-10V voltage out 2 [mV]");
 				//
 				for (int q = 1; q <= regCount; q++) {
 					ComboBox cb = pan2.Controls["cb" + q.ToString()] as ComboBox;
 					ushort unit = MainVar.Idx2Unit(cb.SelectedIndex);
-					MainVar.WriteRegisterLine(outStream, 'H', q - 1 + startXC1 + 100 * bbb, unit, "XI{0}: XC{1} {2} input", q, unit, cb.Text);
+					MainVar.WriteRegisterLine(outStream, 'H', q - 1 + startXC1 + 100 * ba, unit, "XI{0}: XC{1} {2} input", q, unit, cb.Text);
 				}
 				//
-				MainVar.WriteRegisterLine(outStream, 'I', regDI + 100 * bbb, di, "digin {0}", MainVar.InputStatus(2, regCount, bbb));
-				MainVar.WriteRegisterLine(outStream, 'I', regDI + 1 + 100 * bbb, toggle, "digin toggle {0}", MainVar.InputStatus(3, regCount, bbb));
+				MainVar.WriteRegisterLine(outStream, 'I', regDI + 100 * ba, di, "digin {0}", MainVar.InputStatus(2, regCount, ba));
+				MainVar.WriteRegisterLine(outStream, 'I', regDI + 1 + 100 * ba, toggle, "digin toggle {0}", MainVar.InputStatus(3, regCount, ba));
 				//
 				for (int q = 0; q < regCount; q++) {
 					ComboBox cb = pan2.Controls["cb" + (q + 1).ToString()] as ComboBox;
 					string unitName = MainVar.Idx2UnitName(MainVar.Idx2Unit(cb.SelectedIndex));
-					MainVar.WriteRegisterLine(outStream, 'I', q + startA1 + 100 * bbb, reg[q],
+					MainVar.WriteRegisterLine(outStream, 'I', q + startA1 + 100 * ba, reg[q],
 						"XI{0}: {1}", q + 1, unitName);
 				}
 				//
-				MainVar.WriteRegisterLine(outStream, 'I', 50 + 100 * bbb, valManual, "manual {0}", MainVar.InputStatus(50, regCount, bbb));
-				MainVar.WriteRegisterLine(outStream, 'I', 51 + 100 * bbb, valManual_on, "manual_on {0}", MainVar.InputStatus(51, regCount, bbb));
-				for (int q = 1; q <= 2; q++) MainVar.WriteRegisterLine(outStream, 'I', 51 + q + 100 * bbb, regPot[q - 1], "pot {0} value", q);
+				MainVar.WriteRegisterLine(outStream, 'I', 50 + 100 * ba, valManual, "manual {0}", MainVar.InputStatus(50, regCount, ba));
+				MainVar.WriteRegisterLine(outStream, 'I', 51 + 100 * ba, valManual_on, "manual_on {0}", MainVar.InputStatus(51, regCount, ba));
+				for (int q = 1; q <= 2; q++) MainVar.WriteRegisterLine(outStream, 'I', 51 + q + 100 * ba, regPot[q - 1], "pot {0} value", q);
 			} catch { }
 		}
 	}

@@ -186,7 +186,7 @@ namespace ModularSystem
             catch { }
         }
 
-        private void gr8_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        private void gr6_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         { //handle cell colors in manual leds/relay output status grid
             if (e.RowIndex == 2)    //manual=row2
             {
@@ -210,7 +210,7 @@ namespace ModularSystem
             }
         }
 
-        private void gr8_CellClick(object sender, DataGridViewCellEventArgs e)
+        private void gr6_CellClick(object sender, DataGridViewCellEventArgs e)
         { //handle click on rows/cells in manual leds/relay output status grid
             if (e.RowIndex == 3 && e.ColumnIndex >= 0 && e.ColumnIndex < gr6.ColumnCount) //relay=row3, ignore row header
             {
@@ -437,8 +437,8 @@ protected override void Dispose(bool disposing)
             gr6.ShowRowErrors = false;
             gr6.Size = new System.Drawing.Size(132, 108);
             gr6.TabIndex = 0;
-            gr6.CellFormatting += gr8_CellFormatting;
-            gr6.CellClick += gr8_CellClick;
+            gr6.CellFormatting += gr6_CellFormatting;
+            gr6.CellClick += gr6_CellClick;
             // 
             // d1
             // 
