@@ -373,7 +373,6 @@ namespace ModularSystem
 
                 //Create
                 lastId = 0;
-                int h = 1;
                 // A slot skipped as fNoModule gets no tab, so each module goes into the tab just
                 // added, whose index may be lower than i - 1.
                 for (byte i = 1; i <= ExtCount; i++)
@@ -392,7 +391,6 @@ namespace ModularSystem
                     // GetFontScaling.
                     f.Width = (int)(874 * scaleCoeff);
                     f.Location = new System.Drawing.Point(1, 1);
-                    h += f.Height;
                     f.MinimumSize = new System.Drawing.Size(f.Width, f.Height);
                     f.CheckOfflineMode();
                     f.Show();
@@ -435,7 +433,6 @@ namespace ModularSystem
 
             MainVar.doRecreate = true;
             tcModules.TabPages[num - 1].Controls.Clear();
-            int h = 1;
             fModTemplate f = (fModTemplate)MainVar.ModList[(byte)num];
             f.TopLevel = false;
             f.FormBorderStyle = FormBorderStyle.None;
@@ -443,7 +440,6 @@ namespace ModularSystem
             tcModules.TabPages[num - 1].Text = num.ToString() + ": " + f.ModulName;
             f.Width = tcModules.Width - 20;
             f.Location = new System.Drawing.Point(1, 1);
-            h += f.Height;
             // This is the inverse of CreateNewModType. Example: modHw 47 gives (47 - 7) / 10 - 1 =
             // 3. doRecreate stays true around it so that the combo change handler can tell a
             // programmatic set from a user choice.
@@ -506,7 +502,7 @@ namespace ModularSystem
             else if (modHW >= 200 && modHW <= 209) //E8HL => 200..209
                 f = new fE8HL(i, modHW, modFW, modBA);
             else
-                f = new fModTemplate((int)i, modHW, modFW, (ushort)i);
+                f = new fModTemplate(i, modHW, modFW, modBA);
             return f;
         }
 
@@ -998,7 +994,7 @@ namespace ModularSystem
                 if (tm_Changed)
                 {
                     tm_Changed = false;
-                    MainVar.AddRegisterToWrite(Registers.WriteHolding, (ushort)regTimeout, H_CONF_TOUT);
+                    MainVar.AddRegisterToWrite(Registers.WriteHolding, regTimeout, H_CONF_TOUT);
                 }
 
                 if (mf_Changed)
@@ -1006,13 +1002,13 @@ namespace ModularSystem
                     mf_Changed = false;
                     // H_MONOFLOP_TOUT is queued to regMFtime (33), the fourth register of the
                     // block read at regTimeout.
-                    MainVar.AddRegisterToWrite(Registers.WriteHolding, (ushort)regMFtime, H_MONOFLOP_TOUT);
+                    MainVar.AddRegisterToWrite(Registers.WriteHolding, regMFtime, H_MONOFLOP_TOUT);
                 }
 
                 if (hr_br_Changed)
                 {
                     hr_br_Changed = false;
-                    MainVar.AddRegisterToWrite(Registers.WriteHolding, (ushort)regHRbackread, H_HR_BACKREAD);
+                    MainVar.AddRegisterToWrite(Registers.WriteHolding, regHRbackread, H_HR_BACKREAD);
                 }
 
                 allWrited = MainVar.WriteAllNeedRegisters();
@@ -1473,7 +1469,6 @@ namespace ModularSystem
                 if (!recreate) return;
 
                 tcModules.TabPages.Clear();
-                int h = 1;
                 for (byte i = 0; i < arr.Count; i++)
                 {
                     if (arr[i] is fModTemplate)
@@ -1485,7 +1480,6 @@ namespace ModularSystem
                         tcModules.TabPages[i].Controls.Add(f);
                         f.Width = (int)(874 * scaleCoeff);
                         f.Location = new System.Drawing.Point(1, 1);
-                        h += f.Height;
                         f.MinimumSize = new System.Drawing.Size(f.Width, f.Height);
                         MainVar.doRecreate = true;
                         // Same mapping as in RefreshModules, with doRecreate raised for the same
@@ -1604,9 +1598,7 @@ namespace ModularSystem
                 else if (HW >= 2650 && HW <= 2655) name = "r01";
             }
             
-            // postfix is computed but not written. The file header always carries the three-part
-            // version without the suffix.
-            char postfix = (char)('a' + (Assembly.GetExecutingAssembly().GetName().Version.Revision - 1));
+            // The file header always carries the three-part version without the revision suffix.
             string appName = "Modular System 2020 (test ver. " + Assembly.GetExecutingAssembly().GetName().Version.ToString(3) + ")";
             MainVar.WriteLine(outStream, "{0} system, {1} extensions, {2}, {3}, {4}", name, ExtCount, dt.ToString("dd.MM.yyyy"), dt.ToString("HH:mm"), appName);
             // This line must stay in the form "SlaveAdr=<id> <name>: HW=<hw>, SW=<fw>", because
@@ -2105,9 +2097,6 @@ namespace ModularSystem
                 byte[] data = MainVar.mb.ReadRegisters(4, MainVar.SlaveId, regHW, 4, 0, null);
                 if ((data != null) && (data.Length > 0))
                 {
-                    ushort hw = modbus.Arr2Short(data, 0);
-                    ushort fw = modbus.Arr2Short(data, 2);
-                    ushort di = modbus.Arr2Short(data, 4);
                     ushort equipCount = modbus.Arr2Short(data, 6);
                     // A different extension count on the device blocks the write.
                     if (ExtCount != equipCount)

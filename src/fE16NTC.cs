@@ -200,7 +200,7 @@ namespace ModularSystem
 
         for (int x = 1; x <= regCount; x++)
         {
-          ComboBox cb = pan2.Controls["cb" + (x).ToString()] as ComboBox;
+          ComboBox cb = pan2.Controls["cb" + x.ToString()] as ComboBox;
           ushort v = MainVar.Idx2UnitNtc(cb.SelectedIndex);
           // x + 35 equals startXC1 + x - 1, so channel 1 is saved to register 36, matching the
           // read range.

@@ -226,7 +226,7 @@ namespace ModularSystem
                     }
                 }
             }
-            catch (Exception ex)
+            catch
             {}
         }
 
@@ -275,7 +275,7 @@ namespace ModularSystem
                     }
                     n = n + 2;
                 }
-                MainVar.WriteRegisterLine(outStream, 'H', regCtr + (100 * ba), (ushort)valCtrEdit, "current transducer ratio");
+                MainVar.WriteRegisterLine(outStream, 'H', regCtr + (100 * ba), valCtrEdit, "current transducer ratio");
                 
             }
             catch { }
@@ -295,8 +295,7 @@ namespace ModularSystem
             {
                 // The UI shows the ratio with two decimals. Multiplying by 100 gives the stored
                 // raw value, e.g. 2.50 becomes 250. Maximum 655.35 keeps it within a ushort.
-                ushort valctr = (ushort)(ctrEdit.Value * 100);
-                valCtrEdit = valctr;
+                valCtrEdit = (ushort)(ctrEdit.Value * 100);
                 valCtr_Changed = true;
             }
         }

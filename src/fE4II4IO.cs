@@ -340,25 +340,25 @@ namespace ModularSystem
             //vystup
             byte y = (byte)ModulBaseAddr;
             for (int i = 1; i <= regCount; i++)
-                MainVar.WriteRegisterLine(outStream, 'H', (ushort)(i + 100 * y), regOut[i - 1], "0-20mA current out {0} [uA]", i);
+                MainVar.WriteRegisterLine(outStream, 'H', i + 100 * y, regOut[i - 1], "0-20mA current out {0} [uA]", i);
 
             //default hodnota po resetu
             for (int i = 1; i <= regCount; i++)
-                MainVar.WriteRegisterLine(outStream, 'H', (ushort)(regDefault - 1 + i + 100 * y), regDef[i - 1], "default 0-20mA current out {0} [uA]", i);
+                MainVar.WriteRegisterLine(outStream, 'H', regDefault - 1 + i + 100 * y, regDef[i - 1], "default 0-20mA current out {0} [uA]", i);
 
 
             //vstup
             for (int i = 1; i <= regCount; i++)
-                MainVar.WriteRegisterLine(outStream, 'I', (ushort)(startA1 - 1 + i + 100 * y), reg[i - 1],"0..20mA input {0} [uA]", i);
+                MainVar.WriteRegisterLine(outStream, 'I', startA1 - 1 + i + 100 * y, reg[i - 1],"0..20mA input {0} [uA]", i);
 
             //manualni prepinac vstup/vystup
-            MainVar.WriteRegisterLine(outStream, 'I', (ushort)(regMan + 100 * y), valManual, "manual {0}", MainVar.InputStatus(regMan, regCount, y));
+            MainVar.WriteRegisterLine(outStream, 'I', regMan + 100 * y, valManual, "manual {0}", MainVar.InputStatus(regMan, regCount, y));
 
-            MainVar.WriteRegisterLine(outStream, 'I', (ushort)(regManOn + 100 * y), valManual_on, "manual_on {0}", MainVar.InputStatus(regManOn, regCount, y));
+            MainVar.WriteRegisterLine(outStream, 'I', regManOn + 100 * y, valManual_on, "manual_on {0}", MainVar.InputStatus(regManOn, regCount, y));
 
 
             for (int i = 1; i <= regCount; i++)
-                MainVar.WriteRegisterLine(outStream, 'I', (ushort)(startPot - 1 + i + 100 * y), regPot[i - 1], "pot {0} value", i);
+                MainVar.WriteRegisterLine(outStream, 'I', startPot - 1 + i + 100 * y, regPot[i - 1], "pot {0} value", i);
 
            
         }

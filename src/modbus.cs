@@ -809,7 +809,7 @@ namespace ModularSystem
                                     // If the first 8 bytes equal the request, the line returned an
                                     // echo of it. Those 8 bytes are stripped so parsing starts at
                                     // the real reply.
-                                    if (res.Length >= (12))
+                                    if (res.Length >= 12)
                                     {
                                         bool garbage = true;
                                         for (int i = 0; i < 8; i++)
@@ -1200,8 +1200,7 @@ namespace ModularSystem
             // Register data is big-endian (high byte first). The bytes are reversed here because
             // BitConverter reads little-endian on x86. Example: 01 02 03 04 gives 0x01020304.
             byte[] bytes = { arr[start + dx + 3], arr[start + dx + 2], arr[start + dx + 1], arr[start + dx] };
-            Int32 Res = BitConverter.ToInt32(bytes, 0);
-            return Res;
+            return BitConverter.ToInt32(bytes, 0);
         }
 
         /// <summary>
@@ -1223,8 +1222,7 @@ namespace ModularSystem
                                arr[start + dx + 1], 
                                arr[start + dx], 
                                0, 0};
-            ulong Res = BitConverter.ToUInt64(bytes, 0);
-            return Res;
+            return BitConverter.ToUInt64(bytes, 0);
         }
 
         /// <summary>
@@ -1239,8 +1237,7 @@ namespace ModularSystem
             // The bytes are reordered as in Arr2Int and then read as an IEEE single. The high
             // register word comes first.
             byte[] bytes = { arr[start + dx + 3], arr[start + dx + 2], arr[start + dx + 1], arr[start + dx] };
-            float Res = BitConverter.ToSingle(bytes, 0);
-            return Res;
+            return BitConverter.ToSingle(bytes, 0);
         }
         #endregion
 
