@@ -182,14 +182,14 @@ namespace ModularSystem
 
                 // Input register 50 is the remap flag. When it is 1, input register 50 + i holds
                 // the remapped base address of extension i times 100.
-                byte[] data = MainVar.mb.ReadRegisters(4, MainVar.SlaveId, regRBA, 1, 0, OfflineRegisters);
+                byte[] data = MainVar.mb.ReadRegisters(MainVar.READ_INPUT_REGISTERS, MainVar.SlaveId, regRBA, 1, 0, OfflineRegisters);
                 if ((data != null) && (data.Length > 0))
                 {
                     if (modbus.Arr2Short(data, 0) == 1)
                     {
                         lbExtRemapActive.Image = Properties.Resources.green;
                         RBA = 1;
-                        data = MainVar.mb.ReadRegisters(4, MainVar.SlaveId, (ushort)(regRBA + i), 1, 0, OfflineRegisters);
+                        data = MainVar.mb.ReadRegisters(MainVar.READ_INPUT_REGISTERS, MainVar.SlaveId, (ushort)(regRBA + i), 1, 0, OfflineRegisters);
                         if ((data != null) && (data.Length > 0))
                         {
                             // Example: a register value of 305 gives 305 / 100 = 3 as the base
@@ -213,7 +213,7 @@ namespace ModularSystem
 
 
                 //Read Chanel HW, ModBA
-                data = MainVar.mb.ReadRegisters((byte)4, modSa, (ushort)0, (ushort)2, (t == 2) ? -modBA : modBA, OfflineRegisters);
+                data = MainVar.mb.ReadRegisters(MainVar.READ_INPUT_REGISTERS, modSa, regHW, 2, (t == 2) ? -modBA : modBA, OfflineRegisters);
                 if ((data != null) && (data.Length > 0))
                 {
                     // The first extension that answers fixes MultiSlaveMode for the whole session.
@@ -269,7 +269,7 @@ namespace ModularSystem
             {
                 // Four input registers are read from 0: HW, FW, digital inputs and the extension
                 // count, in that order. Each value is two bytes.
-                data = MainVar.mb.ReadRegisters(4, MainVar.SlaveId, regHW, 4, 0, OfflineRegisters);
+                data = MainVar.mb.ReadRegisters(MainVar.READ_INPUT_REGISTERS, MainVar.SlaveId, regHW, 4, 0, OfflineRegisters);
                 if ((data != null) && (data.Length > 0))
                 {
                     HW = modbus.Arr2Short(data, 0);
@@ -291,7 +291,7 @@ namespace ModularSystem
                 // what the device held before connecting.
                 Set_Config_and_Default_Enable();
 
-                data = MainVar.mb.ReadRegisters(3, MainVar.SlaveId, regTimeout, 4, 0, OfflineRegisters);
+                data = MainVar.mb.ReadRegisters(MainVar.READ_HOLDING_REGISTERS, MainVar.SlaveId, regTimeout, 4, 0, OfflineRegisters);
                 if ((data != null) && (data.Length > 0))
                 {
                     H_CONF_TOUT = modbus.Arr2Short(data, 0);
@@ -307,7 +307,7 @@ namespace ModularSystem
 
                 // The backread register is read on its own, because 50 does not follow on from the
                 // 30..33 block read above.
-                data = MainVar.mb.ReadRegisters(3, MainVar.SlaveId, regHRbackread, 1, 0, OfflineRegisters);
+                data = MainVar.mb.ReadRegisters(MainVar.READ_HOLDING_REGISTERS, MainVar.SlaveId, regHRbackread, 1, 0, OfflineRegisters);
                 if ((data != null) && (data.Length > 0))
                 {
                     H_HR_BACKREAD = modbus.Arr2Short(data, 0);
@@ -892,7 +892,7 @@ namespace ModularSystem
                     // which a skipped slot leaves out) passed as the address argument. F32LED,
                     // F16SW and E3PWR modules are skipped. The value is 1 when the config button
                     // is in the "L" state and 0 otherwise.
-                    MainVar.mb.WriteSingleRegister(6, MainVar.SlaveId, regMFtime, btLockConfig.Tag.ToString() == "L" ? (ushort)1 : (ushort)0, (byte)MainVar.ModList.GetKey(n));
+                    MainVar.mb.WriteSingleRegister((byte)Registers.WriteHolding, MainVar.SlaveId, regMFtime, btLockConfig.Tag.ToString() == "L" ? (ushort)1 : (ushort)0, (byte)MainVar.ModList.GetKey(n));
                 }
             }
             catch
@@ -909,8 +909,8 @@ namespace ModularSystem
         {
             // Writing keyEnable (0x1234) unlocks the register. Any other value, 0 included, locks
             // it.
-            MainVar.mb.WriteSingleRegister(6, MainVar.SlaveId, regLockConf, keyEnable, 0);
-            MainVar.mb.WriteSingleRegister(6, MainVar.SlaveId, regLockDef, keyEnable, 0);
+            MainVar.mb.WriteSingleRegister((byte)Registers.WriteHolding, MainVar.SlaveId, regLockConf, keyEnable, 0);
+            MainVar.mb.WriteSingleRegister((byte)Registers.WriteHolding, MainVar.SlaveId, regLockDef, keyEnable, 0);
         }
 
         private void btLockConfig_Click(object sender, EventArgs e)
@@ -918,7 +918,7 @@ namespace ModularSystem
             // Clicking toggles the lock: in state "L" the key is written to unlock, otherwise 0 is
             // written to lock. The Tag and flag change only when the device echoes a reply, so a
             // failed write keeps the UI in step with the device.
-            byte[] data = MainVar.mb.WriteSingleRegister(6, MainVar.SlaveId, regLockConf, btLockConfig.Tag.ToString() == "L" ? keyEnable : (ushort)0, 0);
+            byte[] data = MainVar.mb.WriteSingleRegister((byte)Registers.WriteHolding, MainVar.SlaveId, regLockConf, btLockConfig.Tag.ToString() == "L" ? keyEnable : (ushort)0, 0);
             if ((data != null) && (data.Length > 0))
             {
                 if (btLockConfig.Tag.ToString() == "L")
@@ -955,7 +955,7 @@ namespace ModularSystem
         {
             // Same toggle as the config lock, applied to register 32. Unlocking the defaults also
             // rewrites register 33 on each extension through SetH_CONF_MANUAL.
-            byte[] data = MainVar.mb.WriteSingleRegister(6, MainVar.SlaveId, regLockDef, btLockDef.Tag.ToString() == "L" ? keyEnable : (ushort)0, 0);
+            byte[] data = MainVar.mb.WriteSingleRegister((byte)Registers.WriteHolding, MainVar.SlaveId, regLockDef, btLockDef.Tag.ToString() == "L" ? keyEnable : (ushort)0, 0);
             if ((data != null) && (data.Length > 0))
             {
                 if (btLockDef.Tag.ToString() == "L")
@@ -1071,7 +1071,7 @@ namespace ModularSystem
                 {
                     // Two registers are read from regDI: the digital inputs and, in the next
                     // register (3), the extension count.
-                    byte[] data = MainVar.mb.ReadRegisters(4, MainVar.SlaveId, regDI, 2, 0, OfflineRegisters);
+                    byte[] data = MainVar.mb.ReadRegisters(MainVar.READ_INPUT_REGISTERS, MainVar.SlaveId, regDI, 2, 0, OfflineRegisters);
                     if ((data != null) && (data.Length > 0))
                     {
                         errCount = 0;
@@ -1083,7 +1083,7 @@ namespace ModularSystem
                         // that read fails.
                         if (ec == 0 && ExtCount > 0)
                         {
-                            data = MainVar.mb.ReadRegisters(4, MainVar.SlaveId, regExtCount, 1, 0, OfflineRegisters);
+                            data = MainVar.mb.ReadRegisters(MainVar.READ_INPUT_REGISTERS, MainVar.SlaveId, regExtCount, 1, 0, OfflineRegisters);
                             if ((data != null) && (data.Length > 0))
                             {
                                 ec = modbus.Arr2Short(data, 0);
@@ -1110,7 +1110,7 @@ namespace ModularSystem
                             MainVar.AddBitRow(grCh, DI, 0);
                         }
 
-                        data = MainVar.mb.ReadRegisters(4, MainVar.SlaveId, regMF, 1, 0, OfflineRegisters);
+                        data = MainVar.mb.ReadRegisters(MainVar.READ_INPUT_REGISTERS, MainVar.SlaveId, regMF, 1, 0, OfflineRegisters);
                         // mf starts as the current MF, so a failed read of register 10 leaves the
                         // grid row unchanged.
                         ushort mf = MF;
@@ -2094,7 +2094,7 @@ namespace ModularSystem
                 // as null. The finally block always restores offline reads.
                 MainVar.ReadOffline = false;
                 //Проверяем количество на HW с конфигурацией
-                byte[] data = MainVar.mb.ReadRegisters(4, MainVar.SlaveId, regHW, 4, 0, null);
+                byte[] data = MainVar.mb.ReadRegisters(MainVar.READ_INPUT_REGISTERS, MainVar.SlaveId, regHW, 4, 0, null);
                 if ((data != null) && (data.Length > 0))
                 {
                     ushort equipCount = modbus.Arr2Short(data, 6);
@@ -2111,7 +2111,7 @@ namespace ModularSystem
                         if (mod == null) continue;
                         // Modules with a slave ID are read by module number, the others by their
                         // base address.
-                        data = MainVar.mb.ReadRegisters(4, MainVar.SlaveId, regHW, 1, mod.modSa > 0 ? moduleNum : mod.modBa, null);
+                        data = MainVar.mb.ReadRegisters(MainVar.READ_INPUT_REGISTERS, MainVar.SlaveId, regHW, 1, mod.modSa > 0 ? moduleNum : mod.modBa, null);
                         if ((data == null) || (data.Length == 0))
                             return false;
                         ushort type = modbus.Arr2Short(data, 0);
@@ -2143,7 +2143,7 @@ namespace ModularSystem
 
                 MainVar.ReadOffline = false;
                 //Проверяем количество на HW с конфигурацией
-                byte[] data = MainVar.mb.ReadRegisters(4, MainVar.SlaveId, regRBA, 1, 0, null);
+                byte[] data = MainVar.mb.ReadRegisters(MainVar.READ_INPUT_REGISTERS, MainVar.SlaveId, regRBA, 1, 0, null);
                 if ((data != null) && (data.Length > 0))
                 {
                     // Without remap, extension n must sit at base address n. With remap, registers
@@ -2159,7 +2159,7 @@ namespace ModularSystem
                     }
                     else
                     {
-                        data = MainVar.mb.ReadRegisters(4, MainVar.SlaveId, (ushort)(regRBA + 1), 15, 0, null);
+                        data = MainVar.mb.ReadRegisters(MainVar.READ_INPUT_REGISTERS, MainVar.SlaveId, (ushort)(regRBA + 1), 15, 0, null);
                         if ((data != null) && (data.Length > 0))
                         {
                             for (byte moduleNum = 1; moduleNum <= ExtCount; moduleNum++)

@@ -104,7 +104,7 @@ namespace ModularSystem
           RefreshInputData();
 
           byte[] rb;
-          rb = MainVar.mb.ReadRegisters(3, MainVar.SlaveId, startXC1, regCount, ModulBaseAddr, OfflineRegisters);
+          rb = MainVar.mb.ReadRegisters(MainVar.READ_HOLDING_REGISTERS, MainVar.SlaveId, startXC1, regCount, ModulBaseAddr, OfflineRegisters);
           if (rb != null && rb.Length > 0)
           {
             for (int x = 0; x < regCount; x++)
@@ -128,7 +128,7 @@ namespace ModularSystem
       {
         byte[] rb;
         ushort v;
-        rb = MainVar.mb.ReadRegisters(4, MainVar.SlaveId, startA1, regCount, ModulBaseAddr, OfflineRegisters);
+        rb = MainVar.mb.ReadRegisters(MainVar.READ_INPUT_REGISTERS, MainVar.SlaveId, startA1, regCount, ModulBaseAddr, OfflineRegisters);
         if (rb != null && rb.Length > 0)
         {
           for (int x = 0; x < 16; x++)
@@ -202,17 +202,15 @@ namespace ModularSystem
         {
           ComboBox cb = pan2.Controls["cb" + x.ToString()] as ComboBox;
           ushort v = MainVar.Idx2UnitNtc(cb.SelectedIndex);
-          // x + 35 equals startXC1 + x - 1, so channel 1 is saved to register 36, matching the
-          // read range.
-          MainVar.WriteRegisterLine(outStream, 'H', x + 35 + 100 * b, v, "XC{0}: {1} {2}", v, cb.Text, MainVar.Coils(x + 35, 16, b));
+          // Channel 1 is saved to register startXC1, matching the read range.
+          MainVar.WriteRegisterLine(outStream, 'H', startXC1 + x - 1 + 100 * b, v, "XC{0}: {1} {2}", v, cb.Text, MainVar.Coils(startXC1 + x - 1, 16, b));
         }
 
         for (int x = 0; x < 16; x++)
         {
           ComboBox cb = pan2.Controls["cb" + (x + 1).ToString()] as ComboBox;
           string s = MainVar.Idx2UnitName(MainVar.Idx2UnitNtc(cb.SelectedIndex));
-          // x + 4 equals startA1 + x, so input 1 is saved to register 4.
-          MainVar.WriteRegisterLine(outStream, 'I', x + 4 + 100 * b, reg[x], "In {0}: {1}", x + 1, s);
+          MainVar.WriteRegisterLine(outStream, 'I', startA1 + x + 100 * b, reg[x], "In {0}: {1}", x + 1, s);
         }
       }
       catch { }

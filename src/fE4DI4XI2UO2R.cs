@@ -80,7 +80,7 @@ namespace ModularSystem {
 			first = true;
 			ReadRegister(Registers.ReadHolding, regOUTR, ref dOutR);
 			ushort defval = 0; ReadRegister(Registers.ReadHolding, regDefault2, ref defval);
-			byte[] arr1 = MainVar.mb.ReadRegisters(3, MainVar.SlaveId, regRed, 3, ModulBaseAddr, OfflineRegisters);
+			byte[] arr1 = MainVar.mb.ReadRegisters(MainVar.READ_HOLDING_REGISTERS, MainVar.SlaveId, regRed, 3, ModulBaseAddr, OfflineRegisters);
 			if (arr1 != null && arr1.Length > 0) {
 				valRed = modbus.Arr2Short(arr1, 0); valGreen = modbus.Arr2Short(arr1, 2); valILed = modbus.Arr2Short(arr1, 4);
 				// The high nibble of each LED register belongs to the two relays; e.g. 0x35 gives
@@ -100,13 +100,13 @@ namespace ModularSystem {
 			RefreshInputData();
 			MainVar.ResetLeDs(grDi, grManual, regCount / 2, di, 0);
 			//
-			arr1 = MainVar.mb.ReadRegisters(3, MainVar.SlaveId, startXC1, 4, ModulBaseAddr, OfflineRegisters);
+			arr1 = MainVar.mb.ReadRegisters(MainVar.READ_HOLDING_REGISTERS, MainVar.SlaveId, startXC1, 4, ModulBaseAddr, OfflineRegisters);
 			if (arr1 != null && arr1.Length > 0) {
 				// A failed read of the sensor types ends the refresh early, so the default and
 				// output voltages are not loaded either.
 				for (int q = 0; q < 4; q++) (pan2.Controls["cb" + (q + 1).ToString()] as ComboBox).SelectedIndex = MainVar.Unit2Idx(modbus.Arr2Short(arr1, q * 2));
 			} else return;
-			arr1 = MainVar.mb.ReadRegisters(3, MainVar.SlaveId, regDefault, 2, ModulBaseAddr, OfflineRegisters);
+			arr1 = MainVar.mb.ReadRegisters(MainVar.READ_HOLDING_REGISTERS, MainVar.SlaveId, regDefault, 2, ModulBaseAddr, OfflineRegisters);
 			if (arr1 != null && arr1.Length > 0) {
 				for (int q = 0; q < 2; q += 1) {
 					regDef[q] = modbus.Arr2Short(arr1, q * 2);
@@ -116,7 +116,7 @@ namespace ModularSystem {
 				}
 				def1.Value = (decimal)(regDef[0] / d1000); def2.Value = (decimal)(regDef[1] / d1000);
 			} else return;
-			arr1 = MainVar.mb.ReadRegisters(3, MainVar.SlaveId, regOUTR + 1, 2, ModulBaseAddr, OfflineRegisters);
+			arr1 = MainVar.mb.ReadRegisters(MainVar.READ_HOLDING_REGISTERS, MainVar.SlaveId, regOUTR + 1, 2, ModulBaseAddr, OfflineRegisters);
 			if (arr1 != null && arr1.Length > 0) {
 				for (int q = 0; q < 2; q += 1) {
 					regOut[q] = modbus.Arr2Short(arr1, q * 2);
@@ -163,7 +163,7 @@ namespace ModularSystem {
 					MainVar.ResetLeDsRelay(grRelay, grManual2, 1, dOutR, 0, valRelay);
 				}
 				// read delete di and toggle
-				byte[] arr1 = MainVar.mb.ReadRegisters(4, MainVar.SlaveId, regDI, 2, ModulBaseAddr, OfflineRegisters);
+				byte[] arr1 = MainVar.mb.ReadRegisters(MainVar.READ_INPUT_REGISTERS, MainVar.SlaveId, regDI, 2, ModulBaseAddr, OfflineRegisters);
 				if (arr1 != null && arr1.Length > 0) {
 					di = modbus.Arr2Short(arr1, 0);
 					// Only the four digital inputs are kept. The higher bits are masked off so
@@ -188,7 +188,7 @@ namespace ModularSystem {
 					oldDi = di; oldToggle = toggle;
 				}
 				// read manual
-				arr1 = MainVar.mb.ReadRegisters(4, MainVar.SlaveId, regMan, 4, ModulBaseAddr, OfflineRegisters);
+				arr1 = MainVar.mb.ReadRegisters(MainVar.READ_INPUT_REGISTERS, MainVar.SlaveId, regMan, 4, ModulBaseAddr, OfflineRegisters);
 				ushort tmp1, tmp2, tmp3, tmp4;
 				if (arr1 != null && arr1.Length > 0) {
 					tmp1 = modbus.Arr2Short(arr1, 0);
@@ -272,7 +272,7 @@ namespace ModularSystem {
 					}));
 				}
 				// read input values
-				arr1 = MainVar.mb.ReadRegisters(4, MainVar.SlaveId, startA1, 4, ModulBaseAddr, OfflineRegisters);
+				arr1 = MainVar.mb.ReadRegisters(MainVar.READ_INPUT_REGISTERS, MainVar.SlaveId, startA1, 4, ModulBaseAddr, OfflineRegisters);
 				if (arr1 != null && arr1.Length > 0) {
 					for (int q = 0; q < regCount; q++) {
 						tmp1 = modbus.Arr2Short(arr1, q * 2);
@@ -289,7 +289,7 @@ namespace ModularSystem {
 					}
 				} else return;
 				// read 0-10V output values
-				arr1 = MainVar.mb.ReadRegisters(3, MainVar.SlaveId, regOUTR + 1, 2, ModulBaseAddr, OfflineRegisters);
+				arr1 = MainVar.mb.ReadRegisters(MainVar.READ_HOLDING_REGISTERS, MainVar.SlaveId, regOUTR + 1, 2, ModulBaseAddr, OfflineRegisters);
 				if (arr1 != null && arr1.Length > 0) {
 					for (int q = 0; q < 2; q++) {
 						regUOut[q] = modbus.Arr2Short(arr1, q * 2);
@@ -568,18 +568,18 @@ namespace ModularSystem {
 					MainVar.WriteRegisterLine(outStream, 'H', q + 100 * ba, regOut[q - 1], "0-10V voltage out {0} [mV]", q);
 				ushort val = MainVar.GetBitRow(grManual, 0), val2 = MainVar.GetBitRow(grManual2, 0);
 				val = (ushort)((val2 << 4) + val);
-				MainVar.WriteRegisterLine(outStream, 'H', 30 + 100 * ba, val, "digin red leds (used bit 0..3) and relay red leds (used bits 4..5)");
+				MainVar.WriteRegisterLine(outStream, 'H', regRed + 100 * ba, val, "digin red leds (used bit 0..3) and relay red leds (used bits 4..5)");
 				val = MainVar.GetBitRow(grManual, 1); val2 = MainVar.GetBitRow(grManual2, 1);
 				val = (ushort)((val2 << 4) + val);
-				MainVar.WriteRegisterLine(outStream, 'H', 31 + 100 * ba, val, "digin green leds  (used bit 0..3) and relay green leds (used bits 4..5)");
+				MainVar.WriteRegisterLine(outStream, 'H', regGreen + 100 * ba, val, "digin green leds  (used bit 0..3) and relay green leds (used bits 4..5)");
 				val = MainVar.GetBitRow(grManual, 2); val2 = MainVar.GetBitRow(grManual2, 2);
 				val = (ushort)((val2 << 4) + val);
-				MainVar.WriteRegisterLine(outStream, 'H', 32 + 100 * ba, val, "digin leds inversion  (used bit 0..3) and relay leds inversion (used bits 4..5)");
+				MainVar.WriteRegisterLine(outStream, 'H', regILed + 100 * ba, val, "digin leds inversion  (used bit 0..3) and relay leds inversion (used bits 4..5)");
 				// Register 70 holds the default relay states, and registers 71 and 72 hold the
 				// default voltages in mV.
-				MainVar.WriteRegisterLine(outStream, 'H', 70 + 100 * ba, MainVar.GetBitRow(grManual2, 3), "default relay out {0}", MainVar.Coils(70, 2, ba));
-				MainVar.WriteRegisterLine(outStream, 'H', 71 + 100 * ba, regDef[0], "default 0-10V voltage out 1 [mV]");
-				MainVar.WriteRegisterLine(outStream, 'H', 72 + 100 * ba, regDef[1], "default 0-10V voltage out 2 [mV]");
+				MainVar.WriteRegisterLine(outStream, 'H', regDefault2 + 100 * ba, MainVar.GetBitRow(grManual2, 3), "default relay out {0}", MainVar.Coils(regDefault2, 2, ba));
+				MainVar.WriteRegisterLine(outStream, 'H', regDefault + 100 * ba, regDef[0], "default 0-10V voltage out 1 [mV]");
+				MainVar.WriteRegisterLine(outStream, 'H', regDefault + 1 + 100 * ba, regDef[1], "default 0-10V voltage out 2 [mV]");
 				//
 				for (int q = 1; q <= regCount; q++) {
 					ComboBox cb = pan2.Controls["cb" + q.ToString()] as ComboBox;
@@ -587,8 +587,8 @@ namespace ModularSystem {
 					MainVar.WriteRegisterLine(outStream, 'H', q - 1 + startXC1 + 100 * ba, unit, "XI{0}: XC{1} {2} input", q, unit, cb.Text);
 				}
 				//
-				MainVar.WriteRegisterLine(outStream, 'I', regDI + 100 * ba, di, "digin {0}", MainVar.InputStatus(2, regCount, ba));
-				MainVar.WriteRegisterLine(outStream, 'I', regDI + 1 + 100 * ba, toggle, "digin toggle {0}", MainVar.InputStatus(3, regCount, ba));
+				MainVar.WriteRegisterLine(outStream, 'I', regDI + 100 * ba, di, "digin {0}", MainVar.InputStatus(regDI, regCount, ba));
+				MainVar.WriteRegisterLine(outStream, 'I', regDI + 1 + 100 * ba, toggle, "digin toggle {0}", MainVar.InputStatus(regDI + 1, regCount, ba));
 				//
 				for (int q = 0; q < regCount; q++) {
 					ComboBox cb = pan2.Controls["cb" + (q + 1).ToString()] as ComboBox;
@@ -597,9 +597,9 @@ namespace ModularSystem {
 						"XI{0}: {1}", q + 1, unitName);
 				}
 				//
-				MainVar.WriteRegisterLine(outStream, 'I', 50 + 100 * ba, valManual, "manual {0}", MainVar.InputStatus(50, regCount, ba));
-				MainVar.WriteRegisterLine(outStream, 'I', 51 + 100 * ba, valManual_on, "manual_on {0}", MainVar.InputStatus(51, regCount, ba));
-				for (int q = 1; q <= 2; q++) MainVar.WriteRegisterLine(outStream, 'I', 51 + q + 100 * ba, regPot[q - 1], "pot {0} value", q);
+				MainVar.WriteRegisterLine(outStream, 'I', regMan + 100 * ba, valManual, "manual {0}", MainVar.InputStatus(regMan, regCount, ba));
+				MainVar.WriteRegisterLine(outStream, 'I', regMan + 1 + 100 * ba, valManual_on, "manual_on {0}", MainVar.InputStatus(regMan + 1, regCount, ba));
+				for (int q = 1; q <= 2; q++) MainVar.WriteRegisterLine(outStream, 'I', startPot - 1 + q + 100 * ba, regPot[q - 1], "pot {0} value", q);
 			} catch { }
 		}
 	}

@@ -77,7 +77,7 @@ namespace ModularSystem
                 RefreshInputData();
 
                 byte[] regA;
-                regA = MainVar.mb.ReadRegisters(3, MainVar.SlaveId, regDefault, regCount, ModulBaseAddr, OfflineRegisters);
+                regA = MainVar.mb.ReadRegisters(MainVar.READ_HOLDING_REGISTERS, MainVar.SlaveId, regDefault, regCount, ModulBaseAddr, OfflineRegisters);
 
                 if (regA != null && regA.Length > 0)
                 {
@@ -99,7 +99,7 @@ namespace ModularSystem
                     return;
 
 
-                regA = MainVar.mb.ReadRegisters(3, MainVar.SlaveId, 1, regCount, ModulBaseAddr, OfflineRegisters);
+                regA = MainVar.mb.ReadRegisters(MainVar.READ_HOLDING_REGISTERS, MainVar.SlaveId, 1, regCount, ModulBaseAddr, OfflineRegisters);
 
                 if (regA != null && regA.Length > 0)
                 {
@@ -148,7 +148,7 @@ namespace ModularSystem
 
                 byte[] reg;
                 //registers with manual and pot
-                reg = MainVar.mb.ReadRegisters(4, MainVar.SlaveId, regMan, 6, ModulBaseAddr, OfflineRegisters);
+                reg = MainVar.mb.ReadRegisters(MainVar.READ_INPUT_REGISTERS, MainVar.SlaveId, regMan, 6, ModulBaseAddr, OfflineRegisters);
                 if (reg != null && reg.Length > 0)
                 {
                     ushort val = modbus.Arr2Short(reg, 0);
@@ -183,7 +183,7 @@ namespace ModularSystem
                 }
 
                 //registers with analog input values
-                reg = MainVar.mb.ReadRegisters(4, MainVar.SlaveId, startA1, regCount, ModulBaseAddr, OfflineRegisters);
+                reg = MainVar.mb.ReadRegisters(MainVar.READ_INPUT_REGISTERS, MainVar.SlaveId, startA1, regCount, ModulBaseAddr, OfflineRegisters);
                 if (reg != null && reg.Length > 0)
                 {
                     for (int i = 0; i < regCount; i++)
@@ -196,7 +196,7 @@ namespace ModularSystem
 
 
 
-                reg = MainVar.mb.ReadRegisters(3, MainVar.SlaveId, 1, regCount, ModulBaseAddr, OfflineRegisters);
+                reg = MainVar.mb.ReadRegisters(MainVar.READ_HOLDING_REGISTERS, MainVar.SlaveId, 1, regCount, ModulBaseAddr, OfflineRegisters);
                 if (reg != null && reg.Length > 0)
                 {
                     for (int i = 0; i < regCount; i++)

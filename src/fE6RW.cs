@@ -75,7 +75,7 @@ namespace ModularSystem
             // Three holding registers in a row, starting at regRed (red, green, LED inversion),
             // fill grManual rows 0 to 2. regDefault is read only when this block read returns
             // data.
-            numbers = MainVar.mb.ReadRegisters(3, MainVar.SlaveId, regRed, 3, ModulBaseAddr, OfflineRegisters);
+            numbers = MainVar.mb.ReadRegisters(MainVar.READ_HOLDING_REGISTERS, MainVar.SlaveId, regRed, 3, ModulBaseAddr, OfflineRegisters);
             if (numbers != null && numbers.Length > 0)
             {
                 lm = modbus.Arr2Short(numbers, 0); bm = modbus.Arr2Short(numbers, 2); cm = modbus.Arr2Short(numbers, 4);
@@ -99,7 +99,7 @@ namespace ModularSystem
                 byte[] numbers;
                 // Two input registers are read in one request, MANUAL then MANUAL_ON, two bytes
                 // each; offsets 0 and 2 follow that order.
-                numbers = MainVar.mb.ReadRegisters(4, MainVar.SlaveId, regMan, 2, ModulBaseAddr, OfflineRegisters);
+                numbers = MainVar.mb.ReadRegisters(MainVar.READ_INPUT_REGISTERS, MainVar.SlaveId, regMan, 2, ModulBaseAddr, OfflineRegisters);
                 if (numbers != null && numbers.Length > 0)
                 {
                     ushort valma = modbus.Arr2Short(numbers, 0), valmo = modbus.Arr2Short(numbers, 2);

@@ -45,7 +45,7 @@ namespace ModularSystem
             // Прочитаем общие данные
             ReadRegister(Registers.ReadHolding, regOUT, ref di);
             // Прочитаем данные из энергонезависимой памяти
-            byte[] ret = MainVar.mb.ReadRegisters(3, MainVar.SlaveId, regRed, 3, ModulBaseAddr, OfflineRegisters);
+            byte[] ret = MainVar.mb.ReadRegisters(MainVar.READ_HOLDING_REGISTERS, MainVar.SlaveId, regRed, 3, ModulBaseAddr, OfflineRegisters);
             // If the block read fails, all four manual-grid rows are filled with 0, including the
             // default outputs, which are read only on success.
             if (ret != null && ret.Length > 0)
@@ -76,7 +76,7 @@ namespace ModularSystem
             {
                 bool NeedRefreshManual = false; // Нужно ли обновлять строку с ручными ключами
                 // Чтение состояния ключей
-                byte[] ret = MainVar.mb.ReadRegisters(4, MainVar.SlaveId, regMan, 2, ModulBaseAddr, OfflineRegisters);
+                byte[] ret = MainVar.mb.ReadRegisters(MainVar.READ_INPUT_REGISTERS, MainVar.SlaveId, regMan, 2, ModulBaseAddr, OfflineRegisters);
                 ushort valNewMan, valNewMan_on;
                 if (ret != null && ret.Length != 0)
                 {

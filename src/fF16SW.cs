@@ -26,7 +26,7 @@ namespace ModularSystem
 
         public override void RefreshInputData()
         {
-            byte[] data = MainVar.mb.ReadRegisters(3, MainVar.SlaveId, regCtrl, 3, ModulBaseAddr, OfflineRegisters);
+            byte[] data = MainVar.mb.ReadRegisters(MainVar.READ_HOLDING_REGISTERS, MainVar.SlaveId, regCtrl, 3, ModulBaseAddr, OfflineRegisters);
             if ((data != null) && (data.Length > 0))
             {
                 extLedsActive = modbus.Arr2Short(data, 0);

@@ -23,7 +23,7 @@ namespace ModularSystem
 
         public override void RefreshInputData()
         {
-            byte[] data = MainVar.mb.ReadRegisters(4, MainVar.SlaveId, regMan, 10, ModulBaseAddr, OfflineRegisters);
+            byte[] data = MainVar.mb.ReadRegisters(MainVar.READ_INPUT_REGISTERS, MainVar.SlaveId, regMan, 10, ModulBaseAddr, OfflineRegisters);
             if ((data != null) && (data.Length > 0))
             {
                 valManual = modbus.Arr2Short(data, 0);

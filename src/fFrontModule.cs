@@ -60,7 +60,7 @@ namespace ModularSystem
         {
             if (read)
             {
-                byte[] data = MainVar.mb.ReadRegisters(3, MainVar.SlaveId, mapStart, (ushort)maps.Length, ModulBaseAddr, OfflineRegisters);
+                byte[] data = MainVar.mb.ReadRegisters(MainVar.READ_HOLDING_REGISTERS, MainVar.SlaveId, mapStart, (ushort)maps.Length, ModulBaseAddr, OfflineRegisters);
                 if ((data != null) && (data.Length > 0))
                     for (int x = 0; x < maps.Length; x++)
                         maps[x] = modbus.Arr2Short(data, x * 2);
@@ -146,7 +146,7 @@ namespace ModularSystem
 
         protected void ReadManual()
         {
-            byte[] data = MainVar.mb.ReadRegisters(4, MainVar.SlaveId, 50, 2, ModulBaseAddr, OfflineRegisters);
+            byte[] data = MainVar.mb.ReadRegisters(MainVar.READ_INPUT_REGISTERS, MainVar.SlaveId, 50, 2, ModulBaseAddr, OfflineRegisters);
             if ((data != null) && (data.Length > 0))
             {
                 valManual = modbus.Arr2Short(data, 0);
