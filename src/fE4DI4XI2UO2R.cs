@@ -189,14 +189,12 @@ namespace ModularSystem {
 				}
 				// read manual
 				arr1 = MainVar.mb.ReadRegisters(MainVar.READ_INPUT_REGISTERS, MainVar.SlaveId, regMan, 4, ModulBaseAddr, OfflineRegisters);
-				ushort tmp1, tmp2, tmp3, tmp4;
+				ushort tmp1, tmp2;
 				if (arr1 != null && arr1.Length > 0) {
 					tmp1 = modbus.Arr2Short(arr1, 0);
 					tmp2 = modbus.Arr2Short(arr1, 2);
-					// After the four digital-input bits are stripped, bits 0..1 of the manual
-					// registers refer to the voltage outputs, and the shifted values are also kept
-					// in valManual2 and valManual_on2 below.
-					tmp3 = (ushort)(tmp1 >> 2); tmp4 = (ushort)(tmp2 >> 2);
+					// Shifted right by 2, bits 0..1 of the manual registers refer to the voltage
+					// outputs; valManual2 and valManual_on2 below keep the shifted values.
 					if (tmp1 != valManual || tmp2 != valManual_on) {// if manual state chanaged, refresh relay colors
 						valManual = tmp1;
 						valManual_on = tmp2;
@@ -282,8 +280,8 @@ namespace ModularSystem {
 							// An analog value is re-rendered only when it changes, using the
 							// sensor type selected in the matching combo box.
 							if (canWrite) this.Invoke(new MethodInvoker(delegate {
-								Control tcx = pan.Controls["r" + (q + 1).ToString()];
-								if (tcx != null) tcx.Text = MainVar.GetVal(pan2.Controls["cb" + (q + 1).ToString()] as ComboBox, reg);
+								Control ctl = pan.Controls["r" + (q + 1).ToString()];
+								if (ctl != null) ctl.Text = MainVar.GetVal(pan2.Controls["cb" + (q + 1).ToString()] as ComboBox, reg);
 							}));
 						}
 					}
@@ -461,31 +459,31 @@ namespace ModularSystem {
 		}
 		private void out1_ValueChanged(object sender, EventArgs e) {
 			if (canWrite) {
-				NumericUpDown cb = sender as NumericUpDown;
-				if (cb != null) {
+				NumericUpDown nud = sender as NumericUpDown;
+				if (nud != null) {
 					// The channel number is parsed from the control name, so "out2" gives index 1.
 					// Renaming the control would break this parse.
-					int num = Int32.Parse(cb.Name.Substring(3, cb.Name.Length - 3)) - 1;
+					int num = Int32.Parse(nud.Name.Substring(3, nud.Name.Length - 3)) - 1;
 					// The editor shows volts with three decimals and the register takes
 					// millivolts; e.g. 2.5 V is written as 2500.
-					ushort val = (ushort)(cb.Value * 1000);
+					ushort val = (ushort)(nud.Value * 1000);
 					regOut[num] = val;
 					// Before the initial read is done, the value changes come from loading data
 					// rather than from the user, so nothing is queued for writing.
 					if (initialReadDone)
 						MainVar.AddRegisterToWrite(Registers.WriteHolding, (ushort)(regOUTR + 1 + num + 100 * ModulBaseAddr), val);
-					RefreshOutColor(num, cb);
+					RefreshOutColor(num, nud);
 				}
 			}
 		}
 
 		private void def1_ValueChanged(object sender, EventArgs e) {
 			if (canWrite && MainVar.isDefEnabled) {
-				NumericUpDown cb = sender as NumericUpDown;
-				if (cb != null) {
+				NumericUpDown nud = sender as NumericUpDown;
+				if (nud != null) {
 					// The index comes from the "def" + digit name, e.g. def1 gives 0.
-					int num = Int32.Parse(cb.Name.Substring(3, cb.Name.Length - 3)) - 1;
-					ushort val = (ushort)(cb.Value * 1000);
+					int num = Int32.Parse(nud.Name.Substring(3, nud.Name.Length - 3)) - 1;
+					ushort val = (ushort)(nud.Value * 1000);
 					regDef[num] = val;
 					if (initialReadDone)
 						MainVar.AddRegisterToWrite(Registers.WriteHolding, (ushort)(regDefault + num + 100 * ModulBaseAddr), val);
@@ -494,8 +492,8 @@ namespace ModularSystem {
 		}
 
 		private void cb1_SelectedIndexChanged(object sender, EventArgs e) {
-			Control tcx = pan.Controls[((Control)sender).Name.Replace("cb", "r")];
-			if (tcx != null) tcx.Text = MainVar.GetVal(sender as ComboBox, reg);
+			Control ctl = pan.Controls[((Control)sender).Name.Replace("cb", "r")];
+			if (ctl != null) ctl.Text = MainVar.GetVal(sender as ComboBox, reg);
 			if (canWrite) {
 				ComboBox cb = sender as ComboBox;
 				if (cb != null) {

@@ -248,17 +248,17 @@ namespace ModularSystem
                 if (Config.Instance.modtype == 0) outStream.WriteLine("multiadress={0}", (modbus.MultiSlaveMode ? "on" : "off"));
                 // The base address is cast to byte, so only values up to 255 keep their meaning in
                 // the computed addresses.
-                byte ba = (byte)ModulBaseAddr, ba1 = ba;
-                MainVar.WriteRegisterLine(outStream, 'H', regOUT + 100 * ba, di, "OD out {0}", MainVar.Coils(0, 8, ba1));
+                byte ba = (byte)ModulBaseAddr;
+                MainVar.WriteRegisterLine(outStream, 'H', regOUT + 100 * ba, di, "OD out {0}", MainVar.Coils(regOUT, 8, ba));
 
-                MainVar.WriteRegisterLine(outStream, 'H', regRed + 100 * ba, MainVar.GetBitRow(grManual, 0), "red leds {0}", MainVar.Coils(30, 8, ba1));
-                MainVar.WriteRegisterLine(outStream, 'H', regGreen + 100 * ba, MainVar.GetBitRow(grManual, 1), "green leds {0}", MainVar.Coils(31, 8, ba1));
-                MainVar.WriteRegisterLine(outStream, 'H', regILed + 100 * ba, MainVar.GetBitRow(grManual, 2), "leds inversion {0}", MainVar.Coils(32, 8, ba1));
-                MainVar.WriteRegisterLine(outStream, 'H', regDefault + 100 * ba, MainVar.GetBitRow(grManual, 3), "default OD out {0}", MainVar.Coils(70, 8, ba1));
+                MainVar.WriteRegisterLine(outStream, 'H', regRed + 100 * ba, MainVar.GetBitRow(grManual, 0), "red leds {0}", MainVar.Coils(regRed, 8, ba));
+                MainVar.WriteRegisterLine(outStream, 'H', regGreen + 100 * ba, MainVar.GetBitRow(grManual, 1), "green leds {0}", MainVar.Coils(regGreen, 8, ba));
+                MainVar.WriteRegisterLine(outStream, 'H', regILed + 100 * ba, MainVar.GetBitRow(grManual, 2), "leds inversion {0}", MainVar.Coils(regILed, 8, ba));
+                MainVar.WriteRegisterLine(outStream, 'H', regDefault + 100 * ba, MainVar.GetBitRow(grManual, 3), "default OD out {0}", MainVar.Coils(regDefault, 8, ba));
                 // The manual masks are input registers ('I') and are saved from the values last
                 // polled, for reference only.
-                MainVar.WriteRegisterLine(outStream, 'I', regMan + 100 * ba, valManual, "manual {0}", MainVar.InputStatus(50, 8, ba1));
-                MainVar.WriteRegisterLine(outStream, 'I', regManOn + 100 * ba, valManual_on, "manual_on {0}", MainVar.InputStatus(51, 8, ba1));
+                MainVar.WriteRegisterLine(outStream, 'I', regMan + 100 * ba, valManual, "manual {0}", MainVar.InputStatus(regMan, 8, ba));
+                MainVar.WriteRegisterLine(outStream, 'I', regManOn + 100 * ba, valManual_on, "manual_on {0}", MainVar.InputStatus(regManOn, 8, ba));
             }
             catch { }
         }
