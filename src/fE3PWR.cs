@@ -247,9 +247,6 @@ namespace ModularSystem
                     {
                         
                         float val = (float)_regs[i - 1];
-                        byte[] bval = BitConverter.GetBytes(val);
-                        ushort s1 = BitConverter.ToUInt16(bval, 0);
-                        ushort s2 = BitConverter.ToUInt16(bval, 2);
 
                         // The label prefix is cut to 2 characters (U1, P1, Ptotal becomes "Pt")
                         // for slots up to 10, and to 8 characters ("pEnergy1") for energy slots.
@@ -266,6 +263,10 @@ namespace ModularSystem
                                 MainVar.WriteRegisterLine(outStream, 'H', StartHRREg + 3 * (i - 11) + k + (100 * ba), (ushort)(e48 >> (32 - 16 * k)), "{0} int48 word {1} ({2})", lab.Text.Substring(0, m), k + 1, lab.Text);
                             continue;
                         }
+
+                        byte[] bval = BitConverter.GetBytes(val);
+                        ushort s1 = BitConverter.ToUInt16(bval, 0);
+                        ushort s2 = BitConverter.ToUInt16(bval, 2);
 
                         // Each meter slot writes two consecutive input registers at StartA +
                         // 2*(i-1) + 100*base address. The low word s2 is written first, then s1
